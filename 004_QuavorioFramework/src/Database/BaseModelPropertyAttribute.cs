@@ -1,0 +1,8 @@
+using System;
+
+namespace Quavorio.Framework.Database
+{
+    public class BaseModelPropertyAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Quavorio.Framework.Database
+{
+    class BaseView
+    {
+        public BaseView()
+        {
+        }
+    }
+}
