@@ -184,7 +184,7 @@ namespace Quavorio.Model
         {
             const string SQL_COMPLETEFIND = @"select * from vinterview " + @"{0}";
             string searchSql = string.Format(SQL_COMPLETEFIND, sqlWhere);
-            DataTable dataResult = FindTableInternal(searchSql);
+            DataTable dataResult = FindTableInternal(searchSql, null);
 
             List<IBaseModel> ocList = new List<IBaseModel>();
             foreach (System.Data.DataRow row in dataResult.Rows)

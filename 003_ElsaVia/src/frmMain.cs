@@ -1207,7 +1207,7 @@ namespace ElsaVia
 
                 // frm_OnCloseSoft is raised from inside the dialog before it returns. Only the
                 // Cancel option keeps the form open.
-                if (frm.CloseOption == CommonLibrary.Common.CloseOptions.Cancel)
+                if (frm.CloseOption == CommonLibrary.Common.CloseOptions.CancelQuit)
                     e.Cancel = true;
             }
             catch
@@ -1225,12 +1225,12 @@ namespace ElsaVia
             {
                 switch (option)
                 {
-                    case CommonLibrary.Common.CloseOptions.Direct:
+                    case CommonLibrary.Common.CloseOptions.Quit:
                         // The temp folder is deleted recursively. If deletion fails, for example
                         // because a file is in use, the error is swallowed and closing continues.
                         Directory.Delete(Path.GetTempPath() + "quavorio", true);
                         break;
-                    case CommonLibrary.Common.CloseOptions.CloseWithData:
+                    case CommonLibrary.Common.CloseOptions.BackAndQuit:
                         // The result of the backup is not checked, so closing goes ahead even if
                         // the backup failed.
                         DataBack();// 备份

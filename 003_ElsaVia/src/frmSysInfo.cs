@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
 using CommonLibrary.Common;
 using Quavorio.Model;
 using ElsaVia.HKRecord;

@@ -1,6 +1,5 @@
 using System;
 using Quavorio.Framework;
-using Analyze;
 using DevComponents.DotNetBar;
 
 namespace CommonLibrary.Common

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using CommonLibrary.CommonData;
 using Quavorio.Model;
-using Analyze;
 
 namespace CommonLibrary.Import
 {
@@ -146,7 +145,7 @@ namespace CommonLibrary.Import
         /// <summary>
         /// 从获取的Word文档内容分类导入存储
         /// </summary>
-        private static int MatchDoc(string content, string filepath)
+        internal static int MatchDoc(string content, string filepath)
         {
             //用于统计提取整理简历信息的有效个数
             int validItem = 0;
@@ -476,7 +475,7 @@ namespace CommonLibrary.Import
         /// <param name="id">简历ID</param>
         /// <param name="content">简历内容</param>
         /// <param name="filepath">路径</param>
-        private static bool Update(int id, string content, string filepath)
+        internal static bool Update(int id, string content, string filepath)
         {
             //用于统计提取整理简历信息的有效个数
             int validItem = 0;
@@ -824,7 +823,7 @@ namespace CommonLibrary.Import
         /// <summary>
         /// 根据该字符串判断该返回使用哪个识别库
         /// </summary>
-        private static void GetTamplate(string content)
+        internal static void GetTamplate(string content)
         {
             // Sets both the template key and IsEngResume, which AnalyzeValue passes on to Analyze.
             if (CheckIsEng(content))

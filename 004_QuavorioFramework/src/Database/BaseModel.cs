@@ -599,7 +599,7 @@ namespace Quavorio.Framework.Database
             }
             catch
             {
-                throw new Exception();
+                throw new System.Exception();
             }
            
             return list;
@@ -656,7 +656,7 @@ namespace Quavorio.Framework.Database
         /// </summary>
         public virtual DbConnection DBConnect()
         {
-            throw new Exception("没有为数据库联接做好准备。");
+            throw new System.Exception("没有为数据库联接做好准备。");
         }
 
         /// <summary>

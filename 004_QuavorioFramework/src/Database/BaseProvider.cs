@@ -79,7 +79,7 @@ namespace Quavorio.Framework.Database
                 command = null;
                 return intRow;
             }
-            catch(Exception ex)
+            catch(System.Exception ex)
             {
                 throw ex;
             }

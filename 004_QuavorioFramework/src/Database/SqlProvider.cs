@@ -27,7 +27,7 @@ namespace Quavorio.Framework.Database
             object idObj = baseModel["id"];
             if (idObj == DBNull.Value)
             {
-                throw new Exception("表[" + tableName + "]没有提供数据更新所需的ID。");
+                throw new System.Exception("表[" + tableName + "]没有提供数据更新所需的ID。");
             }
 
             if (DBEnvironment.DatabaseTableModelCollection.ContainsKey(tableName))
@@ -62,7 +62,7 @@ namespace Quavorio.Framework.Database
             }
             else
             {
-                throw new Exception("表[" + tableName + "]所映射的模型框架没有初始化。");
+                throw new System.Exception("表[" + tableName + "]所映射的模型框架没有初始化。");
             }
         }
 
@@ -131,7 +131,7 @@ namespace Quavorio.Framework.Database
             }
             else
             {
-                throw new Exception("表[" + tableName + "]所映射的模型框架没有初始化。");
+                throw new System.Exception("表[" + tableName + "]所映射的模型框架没有初始化。");
             }
         }
         #endregion

@@ -448,7 +448,7 @@ namespace Quavorio.Interview
         private void btnSend_Click(object sender, EventArgs e)
         {
             // Another operation holding the shared lock blocks sending.
-            if (RunStatus.OperatorLock != MutexOperator.NONE)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
                 return;
@@ -510,11 +510,11 @@ namespace Quavorio.Interview
                         SendMail();
                         // The lock is set only after SendMail returns, so it marks that a send has
                         // happened rather than one in progress.
-                        RunStatus.OperatorLock = MutexOperator.SEND_MAIL;
+                        RunStatus.OperatorLock = MutexOperator.MailSend;
                         break;
                     case "msg":
                         SendMsg();
-                        RunStatus.OperatorLock = MutexOperator.SEND_MOBILE;
+                        RunStatus.OperatorLock = MutexOperator.MsgSend;
                         break;
                 }
 				// Lets the closing handler raise OnAfterNotice so the owner can refresh its list.

@@ -44,7 +44,7 @@ namespace Quavorio.Mail
         private void btnAnswer_Click(object sender, EventArgs e)
         {
             // If another operation holds the lock, show its message and leave this window open.
-            if (CommonLibrary.Common.RunStatus.OperatorLock != MutexOperator.空闲)
+            if (CommonLibrary.Common.RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(CommonLibrary.Common.RunStatus.MutexOperatorMsg);
                 return;
@@ -81,14 +81,14 @@ namespace Quavorio.Mail
                     MessageBoxEx.Show(System.Windows.Forms.Control.FromHandle(CommonLibrary.Common.RunStatus.MainFormPtr), "发送失败,已保存至草稿箱", "确认", System.Windows.Forms.MessageBoxButtons.OK);
                 }
             }
-            // Reset to 空闲 whatever the outcome, including cancel, so the next operation is
+            // Reset to None whatever the outcome, including cancel, so the next operation is
             // allowed.
-            CommonLibrary.Common.RunStatus.OperatorLock = MutexOperator.空闲;
+            CommonLibrary.Common.RunStatus.OperatorLock = MutexOperator.None;
         }
 
         private void btnTransmit_Click(object sender, EventArgs e)
         {
-            if (CommonLibrary.Common.RunStatus.OperatorLock != MutexOperator.空闲)
+            if (CommonLibrary.Common.RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(CommonLibrary.Common.RunStatus.MutexOperatorMsg);
                 return;
@@ -118,7 +118,7 @@ namespace Quavorio.Mail
                     MessageBoxEx.Show(System.Windows.Forms.Control.FromHandle(CommonLibrary.Common.RunStatus.MainFormPtr), "发送失败,已保存至草稿箱", "确认", System.Windows.Forms.MessageBoxButtons.OK);
                 }
             }
-            CommonLibrary.Common.RunStatus.OperatorLock = MutexOperator.空闲;
+            CommonLibrary.Common.RunStatus.OperatorLock = MutexOperator.None;
         }
 
         ProgressBarItem progressbar;

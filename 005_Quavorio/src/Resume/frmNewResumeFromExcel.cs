@@ -257,7 +257,7 @@ namespace Quavorio.Resume
             btnImport.Enabled = false;
             this.Hide();
             //加锁
-            RunStatus.OperatorLock = MutexOperator.NewResume;
+            RunStatus.OperatorLock = MutexOperator.ResumeImport;
 
             // ImportData is filled only by choosing a file, and a non-empty path in tbExcel is the
             // only sign checked above that a file was chosen.

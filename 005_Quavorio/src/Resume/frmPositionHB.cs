@@ -40,9 +40,9 @@ namespace Quavorio.Resume
             else if (DevComponents.DotNetBar.MessageBoxEx.Show("确认合并?", "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 BasicInfo basicInfo = new BasicInfo();
-                Interview interview = new Interview();
+                Model.Interview interview = new Model.Interview();
                 Position position=new Position();
-                Mail mail = new Mail();
+                Quavorio.Model.Mail mail = new Quavorio.Model.Mail();
                 int p1 = Convert.ToInt32(tbposition.SelectedValue);
                 int p2 = Convert.ToInt32(tbposition1.SelectedValue);
                 // Rows are moved to the target before the source is deleted, so no candidate, mail

@@ -388,7 +388,7 @@ namespace Quavorio.Resume
         {
             // Only one long-running import may run at a time, and RunStatus.OperatorLock guards
             // this across the application.
-            if (RunStatus.OperatorLock != MutexOperator.Idle)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -425,11 +425,10 @@ namespace Quavorio.Resume
                     MessageBoxEx.Show(Control.FromHandle(RunStatus.MainFormPtr), "Excel导入完毕", "确认");
                 }
                 // The lock and progress text are reset only when the Excel dialog returns OK.
-                RunStatus.OperatorLock = MutexOperator.Idle;
+                RunStatus.OperatorLock = MutexOperator.None;
                 progressbar.Text = "";
             }      
         }
-        private delegate void AnalyzeExcelCompleteDelegate(string str);
 
         private void frmexcel_OnAnalyzeExcelComplete(string str)
         {
@@ -721,7 +720,7 @@ namespace Quavorio.Resume
 
         private void btnFile_Click(object sender, EventArgs e)
         {
-            if (RunStatus.OperatorLock != MutexOperator.Idle)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -762,7 +761,6 @@ namespace Quavorio.Resume
             f2r.F2R();
         }
 
-        private delegate void AnalyzeFileCompleteDelegate(string str);
 
         private void fr_OnAnalyzeFileComplete(string str)
         {
@@ -783,7 +781,7 @@ namespace Quavorio.Resume
 
         private void btnOutlook_Click(object sender, EventArgs e)
         {
-            if (RunStatus.OperatorLock != MutexOperator.Idle)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -827,7 +825,6 @@ namespace Quavorio.Resume
                 OpenOutlook = false;
             }
         }
-        private delegate void AnalyzeOutlookMailCompleteDelegate(string str);
         private void outlook_OnAnalyzeOutlookMailComplete(string str)
         {
             if (this.InvokeRequired)
@@ -848,7 +845,7 @@ namespace Quavorio.Resume
 
         private void btnOutlookExpress_Click(object sender, EventArgs e)
         {
-            if (RunStatus.OperatorLock != MutexOperator.Idle)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -872,7 +869,7 @@ namespace Quavorio.Resume
         {
             // This import sets the shared lock itself. Both the normal path and the error path
             // reset it, so a failure does not leave other imports blocked.
-            RunStatus.OperatorLock = MutexOperator.ImoprtOEMail;
+            RunStatus.OperatorLock = MutexOperator.ResumeImport;
             // The bar is filled to its maximum while the mails are read, because no per-item
             // progress is known yet.
             progressbar.Value = progressbar.Maximum;
@@ -891,18 +888,17 @@ namespace Quavorio.Resume
                     mr.OnAnalyzeOneMail += new Mail2Resume.AnalyzeOneMailHandler(NodeTextChanged);
                     mr.M2R();
                 }
-                RunStatus.OperatorLock = MutexOperator.Idle;
+                RunStatus.OperatorLock = MutexOperator.None;
                 progressbar.Text = "";
             } 
             catch (Exception ex)
             {
                 MessageBoxEx.Show(Control.FromHandle(RunStatus.MainFormPtr), ex.Message, "出错啦...");
-                RunStatus.OperatorLock = MutexOperator.Idle;
+                RunStatus.OperatorLock = MutexOperator.None;
                 progressbar.Text = "";
             }
         }
 
-        private delegate void AnalyzeMailCompleteDelegate(string str);
         private void mr_OnAnalyzeMailComplete(string str)
         {
             if (this.InvokeRequired)
@@ -955,7 +951,7 @@ namespace Quavorio.Resume
             // account. In that case the import does not start.
             if (File.Exists(Application.StartupPath + "\\mail\\Account.xml"))
             {
-                if (RunStatus.OperatorLock != MutexOperator.Idle)
+                if (RunStatus.OperatorLock != MutexOperator.None)
                 {
                     MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
                 }

@@ -41,7 +41,7 @@ namespace Quavorio.Resume
             progressbar.Text = "";
             // This must stay after Receive; clearing it earlier would let a second exclusive
             // operation start while mail is still being processed.
-            RunStatus.OperatorLock = MutexOperator.NoOperator;
+            RunStatus.OperatorLock = MutexOperator.None;
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Quavorio.Resume
         /// </summary>
         private void btnReceive_Click(object sender, EventArgs e)
         {
-            if (RunStatus.OperatorLock != MutexOperator.NoOperator)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -209,7 +209,7 @@ namespace Quavorio.Resume
         private void GetRNoticeData()
         {
             // The lock is held only during the lookup and is released before the dialog opens.
-            RunStatus.OperatorLock = MutexOperator.Resume;
+            RunStatus.OperatorLock = MutexOperator.DataRead;
             progressbar.Value = progressbar.Maximum;
             progressbar.Text = "正在查找记录...";
             string condition = "";
@@ -239,7 +239,7 @@ namespace Quavorio.Resume
             
 
             progressbar.Text = "";
-            RunStatus.OperatorLock = MutexOperator.NoOperator;
+            RunStatus.OperatorLock = MutexOperator.None;
 
             frmRNotice f = new frmRNotice();
             f.ResumeList = noticeList;
@@ -250,14 +250,14 @@ namespace Quavorio.Resume
             if (f.ShowDialog() == DialogResult.OK)
             {
                 MessageBoxEx.Show(Control.FromHandle(this.Handle), "通知发送完毕", "确认");
-                RunStatus.OperatorLock = MutexOperator.NoOperator;
+                RunStatus.OperatorLock = MutexOperator.None;
                 progressbar.Text = "";
             }
         }
 
         private void btnHire_Click(object sender, EventArgs e)
         {
-            if (RunStatus.OperatorLock != MutexOperator.NoOperator)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -273,7 +273,7 @@ namespace Quavorio.Resume
 
         private void btnBoultr_Click(object sender, EventArgs e)
         {
-            if (RunStatus.OperatorLock != MutexOperator.NoOperator)
+            if (RunStatus.OperatorLock != MutexOperator.None)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
             }
@@ -640,7 +640,7 @@ namespace Quavorio.Resume
             {
                 BasicInfo info = new BasicInfo();
                 Valuation val = new Valuation();
-                Interview interview = new Interview();
+                Model.Interview interview = new Model.Interview();
                 
                 foreach (DataGridViewRow row in dataGridViewX1.SelectedRows)
                 {

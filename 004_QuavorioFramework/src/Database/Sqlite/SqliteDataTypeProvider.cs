@@ -100,7 +100,7 @@ namespace Quavorio.Framework.Database.Sqlite
                 case "object":
                     return "nvarchar";
                 default:
-                    throw new Exception("ConvertCSharpTypeToDBType");
+                    throw new System.Exception("ConvertCSharpTypeToDBType");
             }
         }
 

@@ -43,7 +43,7 @@ namespace Quavorio.Resume.Common
         {
             try
             {
-                RunStatus.OperatorLock = MutexOperator.MailReceive;
+                RunStatus.OperatorLock = MutexOperator.MailGet;
                 MailAccount account = Quavorio.Mail.Common.Account.GetAccount();
                 LogUtility.Log = true;
                 account = Quavorio.Mail.Common.Account.GetAccount();

@@ -5,6 +5,7 @@ namespace Quavorio.Resume.Controls
     using System.Windows.Forms;
 
     using DevComponents.DotNetBar.Controls;
+    using Quavorio.Framework.UI;
     #endregion
 
     /// <summary>

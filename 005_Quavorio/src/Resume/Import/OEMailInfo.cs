@@ -5,7 +5,7 @@ namespace Quavorio.Resume.Import
     /// <summary>
     /// Per-mail import data: the chosen position ID, the saved attachment paths and the body text.
     /// </summary>
-    internal class OEMailInfo
+    public class MailInfo
     {
         private int positionid;
         private List<string> attachmentpath;

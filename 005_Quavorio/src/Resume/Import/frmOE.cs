@@ -535,8 +535,8 @@ namespace Quavorio.Resume.Import
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            // The lock is set in frmOE_Load. Import goes ahead only while it still holds OnlyOne.
-            if(RunStatus.OperatorLock!=MutexOperator.OnlyOne)
+            // The lock is set in frmOE_Load. Import goes ahead only while it still holds ResumeImport.
+            if(RunStatus.OperatorLock!=MutexOperator.ResumeImport)
             {
                 MessageBoxEx.Show(RunStatus.MutexOperatorMsg);
                 return;
@@ -633,7 +633,7 @@ namespace Quavorio.Resume.Import
             // Progressbar must be assigned by the caller before the form loads, or this line
             // throws a NullReferenceException.
             this.progressbar.Text = "";
-            RunStatus.OperatorLock = MutexOperator.OnlyOne;
+            RunStatus.OperatorLock = MutexOperator.ResumeImport;
         }
     }
 }
