@@ -4,7 +4,7 @@ using System.Data;
 namespace CommonLibrary.CommonData
 {
     /// <summary>
-    /// 性别、学历、工作经验的下拉表及代码与文本的转换。
+    /// 性别、学历、工作经验的下拉表(列 text、value，value 为 int 代码)及代码与文本的转换。
     /// 每张表的第一行是未选择项：性别 0、学历 0、工作经验 -1。
     /// </summary>
     public static class CommonData
@@ -39,15 +39,15 @@ namespace CommonLibrary.CommonData
         }
 
         /// <summary>
-        /// 性别文本转代码，未知文本为未选择项 "0"
+        /// 性别文本转代码(与表的 value 列同为 int)，未知文本为未选择项 0
         /// </summary>
         public static object GetSexCode(string sexText)
         {
             for (int i = 1; i < sex.GetLength(0); i++)
             {
-                if (sex[i, 1] == sexText) return sex[i, 0];
+                if (sex[i, 1] == sexText) return Convert.ToInt32(sex[i, 0]);
             }
-            return sex[0, 0];
+            return 0;
         }
 
         public static string GetEduText(string code)
@@ -76,10 +76,10 @@ namespace CommonLibrary.CommonData
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("text", typeof(string));
-            dt.Columns.Add("value", typeof(string));
+            dt.Columns.Add("value", typeof(int));
             for (int i = 0; i < table.GetLength(0); i++)
             {
-                dt.Rows.Add(table[i, 1], table[i, 0]);
+                dt.Rows.Add(table[i, 1], Convert.ToInt32(table[i, 0]));
             }
             return dt;
         }

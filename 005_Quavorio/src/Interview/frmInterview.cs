@@ -14,7 +14,6 @@ using CommonLibrary.Common;
 
 using DevComponents.AdvTree;
 using Quavorio.Framework.UI;
-using Quavorio.Framework.SystemFramework;
 using Quavorio.Resume;
 
 namespace Quavorio.Interview

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using CommonLibrary.Controls;
 using CommonLibrary.Common;
 using Quavorio.Mail.Common;
 

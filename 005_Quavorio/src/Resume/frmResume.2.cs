@@ -7,17 +7,13 @@ using System.Collections.Generic;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using Quavorio.Framework.Config;
 using Quavorio.Resume.Common;
-using Quavorio.Resume.Objects;
 using Quavorio.Resume.Controls;
 using Quavorio.Resume.Import;
 using CommonLibrary.Common;
 using CommonLibrary.Forms;
 using Quavorio.Framework.Outlook;
-using Quavorio.Resume.DAO;
 using Quavorio.Model;
-using Quavorio.Framework.EditCode;
 
 namespace Quavorio.Resume
 {

@@ -4,9 +4,6 @@ using System.Web;
 using System.Collections.Generic;
 
 using Quavorio.Framework.Database;
-using Quavorio.Framework.Library;
-using Quavorio.Framework.Info;
-using Quavorio.Framework.Log;
 using Quavorio.Framework;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;

@@ -1,8 +1,6 @@
 using System;
 using Quavorio.Framework.Database;
-using CommonLibrary.Common.Net;
 using System.Text.RegularExpressions;
-using Quavorio.Resume.CsUse;
 namespace Quavorio.Resume
 {
     /// <summary>

@@ -30,8 +30,8 @@ namespace DevComponents.AdvTree
             TreeView.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e) { OnNodeMouse(e, true); };
             TreeView.AfterSelect += delegate(object sender, TreeViewEventArgs e)
             {
-                if (AfterNodeSelect != null)
-                    AfterNodeSelect(this, new AdvTreeNodeEventArgs(e.Node == null ? null : (Node)e.Node.Tag));
+                if (AfterNodeSelect != null && e.Node != null)
+                    AfterNodeSelect(this, new AdvTreeNodeEventArgs((Node)e.Node.Tag));
             };
             header.Dock = DockStyle.Top;
             header.Height = 20;

@@ -78,6 +78,19 @@ namespace DevComponents.Editors.DateTimeAdv
             base.OnValueChanged(e);
         }
 
+        // The picker reports no change when its check box is toggled; these catch that.
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            OnValueChanged(EventArgs.Empty);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            OnValueChanged(EventArgs.Empty);
+        }
+
         public void BeginInit()
         {
         }

@@ -2,7 +2,7 @@
 // XmlSerializer form of MailAccount, one element per property (missing elements keep their
 // defaults: "" and false):
 //
-//   <?xml version="1.0" encoding="utf-8"?>
+//   <?xml version="1.0"?>
 //   <MailAccount>
 //     <Email>hr@example.com</Email>       mailbox address, also the folder name under mail\
 //     <Name>HR</Name>                     sender's display name
@@ -48,7 +48,9 @@ namespace Quavorio.Mail.Common
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
             using (FileStream stream = File.Create(FilePath))
             {
-                new XmlSerializer(typeof(MailAccount)).Serialize(stream, account);
+                XmlSerializerNamespaces none = new XmlSerializerNamespaces();
+                none.Add("", "");
+                new XmlSerializer(typeof(MailAccount)).Serialize(stream, account, none);
             }
         }
     }

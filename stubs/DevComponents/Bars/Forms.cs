@@ -1,0 +1,98 @@
+// Stand-in for the UI control suite (DevComponents DotNetBar): the form bases (plain WinForms forms
+// here), the balloon, the message box, super tooltips and the predefined colour schemes.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Rendering;
+
+namespace DevComponents.DotNetBar
+{
+    public class Office2007Form : Form
+    {
+    }
+
+    public class Office2007RibbonForm : Office2007Form
+    {
+    }
+
+    public class Balloon : Form
+    {
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public eBallonStyle Style { get; set; }
+
+        // Shows the balloon without blocking, just below the shown entry of the item; it stays
+        // open until it is closed.
+        public void Show(BaseItem referenceItem, bool balloonFocus)
+        {
+            if (referenceItem != null)
+            {
+                foreach (ToolStripItem view in referenceItem.Views)
+                {
+                    if (view.Owner == null || !view.Owner.Visible)
+                        continue;
+                    StartPosition = FormStartPosition.Manual;
+                    Location = view.Owner.PointToScreen(new Point(view.Bounds.Left, view.Bounds.Bottom));
+                    break;
+                }
+            }
+            Show();
+        }
+    }
+
+    // Shows a message box and returns the user's answer.
+    public static class MessageBoxEx
+    {
+        public static DialogResult Show(string text)
+        {
+            return MessageBox.Show(text);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption)
+        {
+            return MessageBox.Show(owner, text, caption);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(owner, text, caption, buttons);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons);
+        }
+    }
+
+    // The item's shown entries get the tooltip's header and body as their tool tip.
+    public class SuperTooltip : Component
+    {
+        public string LicenseKey { get; set; }
+
+        public void SetSuperTooltip(BaseItem item, SuperTooltipInfo info)
+        {
+            item.TooltipText = info == null ? null : info.Text;
+            item.Refresh();
+        }
+    }
+
+    public class SuperTooltipInfo
+    {
+        public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color, bool headerVisible, bool footerVisible, Size customSize)
+        {
+            Text = headerVisible && !string.IsNullOrEmpty(headerText) ? headerText + "\n" + bodyText : bodyText;
+        }
+
+        internal string Text { get; private set; }
+    }
+
+    // The chosen scheme becomes the global renderer's colour table; the stand-in controls keep
+    // their plain WinForms colours.
+    public static class RibbonPredefinedColorSchemes
+    {
+        public static void ChangeOffice2007ColorTable(Control form, eOffice2007ColorScheme scheme, Color baseColor)
+        {
+            GlobalManager.SetColorScheme(scheme);
+        }
+    }
+}
