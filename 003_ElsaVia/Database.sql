@@ -183,3 +183,6 @@ INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('mail', '3
 INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('msg', '3次面试', '第三次面试通知', '[姓名]您好，请于[面试开始时间]到[面试地点]参加第三次面试，电话[联系电话]。[公司名称]');
 INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('mail', '终试', '终试通知', '[姓名]：您好！<br/>请于[面试开始时间]到[面试地点]参加终试。<br/>联系电话：[联系电话]<br/>[公司名称]');
 INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('msg', '终试', '终试通知', '[姓名]您好，请于[面试开始时间]到[面试地点]参加终试，电话[联系电话]。[公司名称]');
+INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('resume', '收到简历通知', '简历已收到', '[姓名]：您好！<br/>我们已收到您的简历，将尽快与您联系。<br/>联系电话：[联系电话]<br/>[公司名称]');
+INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('resume', '录用通知', '录用通知', '[姓名]：您好！<br/>恭喜您被我公司录用，请到[面试地点]报到。<br/>联系电话：[联系电话]<br/>[公司名称]');
+INSERT INTO Tamplate (type, interviewsection, title, content) VALUES ('resume', '淘汰通知', '感谢您的应聘', '[姓名]：您好！<br/>感谢您应聘我公司职位，很遗憾您未能通过，您的简历已存入我公司人才库。<br/>[公司名称]');

@@ -103,12 +103,7 @@ namespace DevComponents.AdvTree
             if (NodeClick != null)
                 NodeClick(this, new TreeNodeMouseEventArgs(node, e.Button));
             if (e.Button == MouseButtons.Right && node.ContextMenu != null)
-                ShowContextMenu(node.ContextMenu, TreeView, e.Location);
-        }
-
-        private static void ShowContextMenu(ButtonItem menu, Control control, Point location)
-        {
-            // PLACEHOLDER until part A's item hosts exist.
+                node.ContextMenu.PopupMenu.Show(TreeView, e.Location);
         }
 
         // Column 0 holds the node's own text (after its indent); the further columns hold its cells.

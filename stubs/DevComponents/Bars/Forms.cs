@@ -21,9 +21,9 @@ namespace DevComponents.DotNetBar
         public Color BorderColor { get; set; }
         public eBallonStyle Style { get; set; }
 
-        // Shows the balloon without blocking, just below the shown entry of the item; it stays
-        // open until it is closed.
-        public void Show(BaseItem referenceItem, bool balloonFocus)
+        // Shows the balloon without blocking, just below the shown entry of the item. The stand-in
+        // leaves closing it to the user and the form's own code.
+        public void Show(BaseItem referenceItem, bool autoClose)
         {
             if (referenceItem != null)
             {

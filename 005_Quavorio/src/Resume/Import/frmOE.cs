@@ -10,7 +10,6 @@ using Quavorio.Resume.Common;
 using Quavorio.Resume.OE;
 using Quavorio.Resume.Properties;
 using OESTORE;
-using mshtml;
 
 namespace Quavorio.Resume.Import
 {
@@ -522,6 +521,7 @@ namespace Quavorio.Resume.Import
             // Files are written into this shared temp directory under the attachment's own file
             // name. The path list keeps the attachment order.
             string tmpDir = Path.GetTempPath()+"Quavorio";
+            Directory.CreateDirectory(tmpDir);
             attHandle = message.GetFirstAttachment();
             while (attHandle != 0)
             {
