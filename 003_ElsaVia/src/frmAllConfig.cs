@@ -28,7 +28,8 @@ namespace ElsaVia
             form.Dock = DockStyle.Fill;
             page.Controls.Add(form);
             this.tabControl1.TabPages.Add(page);
-            form.Show();
+            // Shown once the dialog loads: Mono's ShowDialog disables every form already open.
+            this.Load += delegate { form.Show(); };
         }
 
         private void InitializeComponent()

@@ -128,7 +128,7 @@ namespace ElsaVia
                         DateTime LastLoginDt = sysinfo.LastLoginDt;
                         sysinfo.Dispose();
                         sysinfo = null;
-                        if ((LastLoginDt - DateTime.Now).Hours >= 3)
+                        if ((LastLoginDt - DateTime.Now).TotalHours >= 3)
                         {
                             RunStatus.TimeOut = true;
                             RunStatus.Days = -1;

@@ -289,7 +289,7 @@ namespace ElsaVia
             this.colorchange.ImagePaddingHorizontal = 8;
             this.colorchange.Name = "colorchange";
             this.colorchange.Text = "选择主题颜色";
-            this.colorchange.EnabledChanged += new System.EventHandler(this.colorchange_ExpandChange);
+            this.colorchange.ExpandChange += new System.EventHandler(this.colorchange_ExpandChange);
             this.colorchange.ColorPreview += new DevComponents.DotNetBar.ColorPreviewEventHandler(this.colorchange_ColorPreview);
             this.colorchange.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(this.colorchange_PopupOpen);
             this.colorchange.SelectedColorChanged += new System.EventHandler(this.colorchange_SelectedColorChanged);

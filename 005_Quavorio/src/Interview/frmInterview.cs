@@ -498,7 +498,7 @@ namespace Quavorio.Interview
             VInterview v = new VInterview();
             List<VInterview> vs = v.FindList(strWhere);
             BindGridView.DataBindUI(dataGridViewX1, DatabaseCommon.ConvertExtendModelListToParentModelList(vs));
-            // The grid is forced to 22 columns. Columns 13 to 21 get a fixed width of 70, cannot
+            // The grid is forced to 22 columns. Columns 14 to 21 get a fixed width of 70, cannot
             // be resized and cannot be sorted.
             this.dataGridViewX1.ColumnCount = 22;
             this.dataGridViewX1.Columns[21].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
@@ -540,11 +540,6 @@ namespace Quavorio.Interview
             this.dataGridViewX1.Columns[14].Resizable = DataGridViewTriState.False;
             this.dataGridViewX1.Columns[14].SortMode = DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewX1.Columns[14].Width = 70;
-
-            this.dataGridViewX1.Columns[13].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.dataGridViewX1.Columns[13].Resizable = DataGridViewTriState.False;
-            this.dataGridViewX1.Columns[13].SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewX1.Columns[13].Width = 70;
 
             // The grid is padded to a full page of rows. Padding rows have null id and resumeid
             // cells, which is why selection, sorting and the context menu all test the "id" cell
@@ -774,7 +769,7 @@ namespace Quavorio.Interview
             btnFirst.Enabled = false;
             btnPre.Enabled = false;
             currentPage = 1;
-            BindData(SearchCondition + " order by id desc limit 0," + RunStatus.ResumeCount);
+            BindData(SearchCondition + " order by id desc limit 0," + RunStatus.InterviewCount);
             SetColumnsSortMode();
             CurrentRowIndex = 0;
             ShowResumeInfo();
@@ -794,7 +789,7 @@ namespace Quavorio.Interview
             }
             currentPage--;
 
-            BindData(SearchCondition + " order by id desc limit " + (currentPage - 1) * RunStatus.ResumeCount + "," + RunStatus.ResumeCount);
+            BindData(SearchCondition + " order by id desc limit " + (currentPage - 1) * RunStatus.InterviewCount + "," + RunStatus.InterviewCount);
             SetColumnsSortMode();
             CurrentRowIndex = 0;
             ShowResumeInfo();
@@ -805,7 +800,7 @@ namespace Quavorio.Interview
         {
             // The offset uses the current page before it is incremented, which is the start of the
             // next page.
-            BindData(SearchCondition + " order by id desc limit " + currentPage * RunStatus.ResumeCount + "," + RunStatus.ResumeCount);
+            BindData(SearchCondition + " order by id desc limit " + currentPage * RunStatus.InterviewCount + "," + RunStatus.InterviewCount);
             SetColumnsSortMode();
             CurrentRowIndex = 0;
             ShowResumeInfo();
@@ -830,7 +825,7 @@ namespace Quavorio.Interview
             btnLast.Enabled = false;
             currentPage = pageCount;
 
-            BindData(SearchCondition + " order by id desc limit " + (pageCount - 1) * RunStatus.ResumeCount + "," + RunStatus.ResumeCount);
+            BindData(SearchCondition + " order by id desc limit " + (pageCount - 1) * RunStatus.InterviewCount + "," + RunStatus.InterviewCount);
             SetColumnsSortMode();
             CurrentRowIndex = 0;
             ShowResumeInfo();
@@ -1032,7 +1027,7 @@ namespace Quavorio.Interview
             ExcelCreator.ListId = rid;
             ExcelCreator.ExportInterview(path);
 
-            progress.Hide();
+            progress.Invoke(new MethodInvoker(progress.Hide));
             progress = null;
             if (dataGridViewX1.SelectedRows.Count > 0)
             {

@@ -534,7 +534,7 @@ namespace Quavorio.Resume
                         // continues with the next.
                         valuation.Delete("resumeid=" + list[index].ID);
                         interview.Delete("resumeid=" + list[index].ID);
-                        File.Delete(Application.StartupPath + "\\file\\resume\\" + list[index].FilePath);
+                        if (list[index].FilePath != "") File.Delete(Application.StartupPath + "\\file\\resume\\" + list[index].FilePath);
                         list[index].Delete();//删除简历数据
                     }
                     catch

@@ -649,7 +649,7 @@ namespace Quavorio.Resume
                         // then the application itself. A failure skips the rest for that row only.
                         val.Delete("resumeid=" + resumeId);
                         interview.Delete("resumeid=" + resumeId);
-                        File.Delete(Application.StartupPath + "\\file\\resume\\" + info.FilePath);
+                        if (info.FilePath != "") File.Delete(Application.StartupPath + "\\file\\resume\\" + info.FilePath);
                         info.Delete(resumeId);
                     }
                     catch

@@ -7,8 +7,17 @@ using DevComponents.DotNetBar.Rendering;
 
 namespace DevComponents.DotNetBar
 {
+    // A form shown or hidden from another thread (the program hides its progress window from a
+    // worker) changes on its own thread, as a window does on Windows; Mono would wait for ever.
     public class Office2007Form : Form
     {
+        protected override void SetVisibleCore(bool value)
+        {
+            if (IsHandleCreated && InvokeRequired)
+                Invoke(new MethodInvoker(delegate { SetVisibleCore(value); }));
+            else
+                base.SetVisibleCore(value);
+        }
     }
 
     public class Office2007RibbonForm : Office2007Form

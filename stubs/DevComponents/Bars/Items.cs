@@ -417,8 +417,9 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    // Clicking the entry opens a colour choice (PopupOpen first, Expanded while it is open). A chosen
-    // colour is previewed, becomes SelectedColor, and then Click and the Command run.
+    // Clicking the entry opens a colour choice (PopupOpen first, Expanded while it is open; ExpandChange
+    // on opening and on closing). A chosen colour is previewed, becomes SelectedColor, and then Click
+    // and the Command run, before the choice closes.
     public class ColorPickerDropDown : ButtonItem
     {
         public ColorPickerDropDown()
@@ -436,6 +437,7 @@ namespace DevComponents.DotNetBar
 
         public event ColorPreviewEventHandler ColorPreview;
         public event EventHandler SelectedColorChanged;
+        public event EventHandler ExpandChange;
 
         internal override ToolStripItem CreateView(bool inMenu)
         {
@@ -453,22 +455,30 @@ namespace DevComponents.DotNetBar
             if (!OnPopupOpen())
                 return;
             Color chosen = Color.Empty;
-            Expanded = true;
+            SetExpanded(true);
             using (ColorDialog dialog = new ColorDialog())
             {
                 dialog.Color = SelectedColor;
                 if (dialog.ShowDialog() == DialogResult.OK)
                     chosen = dialog.Color;
             }
-            Expanded = false;
-            if (chosen.IsEmpty)
-                return;
-            if (ColorPreview != null)
-                ColorPreview(this, new ColorPreviewEventArgs(chosen));
-            SelectedColor = chosen;
-            if (SelectedColorChanged != null)
-                SelectedColorChanged(this, EventArgs.Empty);
-            base.OnClick();
+            if (!chosen.IsEmpty)
+            {
+                if (ColorPreview != null)
+                    ColorPreview(this, new ColorPreviewEventArgs(chosen));
+                SelectedColor = chosen;
+                if (SelectedColorChanged != null)
+                    SelectedColorChanged(this, EventArgs.Empty);
+                base.OnClick();
+            }
+            SetExpanded(false);
+        }
+
+        private void SetExpanded(bool expanded)
+        {
+            Expanded = expanded;
+            if (ExpandChange != null)
+                ExpandChange(this, EventArgs.Empty);
         }
     }
 

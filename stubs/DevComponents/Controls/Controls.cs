@@ -27,6 +27,21 @@ namespace DevComponents.DotNetBar.Controls
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             e.DrawFocusRectangle();
         }
+
+        // As the suite's combo does on .NET, where a searchable source (a DataView) finds the value
+        // as the type of the bound value column, the value is first converted to that type: an int
+        // then finds an Int64 id.
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                System.ComponentModel.IBindingList list = DataManager == null ? null : DataManager.List as System.ComponentModel.IBindingList;
+                System.ComponentModel.PropertyDescriptor column = list == null || !list.SupportsSearching || ValueMember == "" ? null
+                    : DataManager.GetItemProperties().Find(ValueMember, true);
+                base.SelectedValue = value == null || column == null ? value : System.Convert.ChangeType(value, column.PropertyType);
+            }
+        }
     }
 
     public class DataGridViewX : DataGridView

@@ -176,6 +176,7 @@ namespace Quavorio.Resume.Common
                     }
                     catch { }
                 }
+                conn.Disconnect();
                 mailHistory.Dispose();
                 mailHistory = null;
                 p.Dispose();
