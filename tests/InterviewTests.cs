@@ -278,6 +278,20 @@ namespace Tests
             Assert.Equal(new[] { i3, i2 }, Shown(f));
         }
 
+        /// <summary>
+        /// Answers a modal form the program shows on another thread of its own, on that thread, while
+        /// this one waits without painting: Mono's GDI+ crashes when two threads draw text at once.
+        /// </summary>
+        private string OnItsThread(string text, Action<Form> answer)
+        {
+            Form d = null;
+            for (DateTime end = DateTime.Now.AddSeconds(20); d == null && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                try { d = Ui.OpenForms().FirstOrDefault(o => o.Visible && o.IsHandleCreated && o.InvokeRequired && Ui.TextOf(o).Contains(text)); }
+                catch (InvalidOperationException) { }       // the list changed meanwhile
+            if (d != null) d.Invoke(new MethodInvoker(delegate { answer(d); dialogs.Add(d); }));
+            return text;
+        }
+
         // Answers "open the folder?" with No; gives the new export folder.
         private string Export(frmInterview f, string item, string lastMessage, List<string> shown)
         {
@@ -286,6 +300,7 @@ namespace Tests
             shown.AddRange(Answer(() =>
             {
                 Click(f, item);
+                if (item == "btnExporti2") shown.Add(OnItsThread("导出完毕", d => Ui.Click(d, "否", "No")));
                 DateTime end = DateTime.Now.AddSeconds(20);
                 while (!shown.Any(t => t.Contains(lastMessage)) && DateTime.Now < end) Application.DoEvents();
             }, d =>
@@ -378,13 +393,10 @@ namespace Tests
         {
             HashSet<string> before = new HashSet<string>(Directory.GetFiles(SmtpBox));
             frmInterview f = Open();
-            List<string> shown = Answer(() =>
-            {
-                Click(f, "btnMaili");
-                System.Threading.Thread notice = Field<System.Threading.Thread>(f, "backThread");
-                while (notice.IsAlive) Application.DoEvents();
-            }, SendAll);
-            Assert.Contains(shown, t => t.Contains("通知发送完毕"));
+            Click(f, "btnMaili");
+            OnItsThread("通知", d => { Click(d, "buttonItem1"); Click(d, "btnSend"); });   // 全选, 确定发送
+            OnItsThread("通知发送完毕", d => Ui.Click(d, "确定", "OK"));
+            Assert.True(Field<System.Threading.Thread>(f, "backThread").Join(20000));
             List<MimeMessage> mails = Received(before);
             Assert.Equal(new[] { "wangwu@example.com", "zhangsan@example.com" }, mails.Select(m => m.To.Mailboxes.Single().Address).OrderBy(a => a));
             MimeMessage zs = mails.Single(m => m.To.ToString().Contains("zhangsan"));

@@ -18,7 +18,7 @@ namespace Tests
         {
             List<string> shown = new List<string>();
             HashSet<Form> before = new HashSet<Form>();
-            foreach (Form f in Application.OpenForms) before.Add(f);
+            foreach (Form f in OpenForms()) before.Add(f);
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
@@ -39,9 +39,19 @@ namespace Tests
 
         public static IEnumerable<Form> OpenForms()
         {
-            List<Form> list = new List<Form>();
-            foreach (Form f in Application.OpenForms) list.Add(f);
-            return list;
+            while (true)
+            {
+                try
+                {
+                    List<Form> list = new List<Form>();
+                    foreach (Form f in Application.OpenForms) list.Add(f);
+                    return list;
+                }
+                catch (InvalidOperationException)
+                {
+                    // A job's own thread opened or closed a window meanwhile: copy again.
+                }
+            }
         }
 
         /// <summary>The caption and every label or text in the form.</summary>

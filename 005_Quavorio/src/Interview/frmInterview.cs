@@ -1027,7 +1027,7 @@ namespace Quavorio.Interview
             ExcelCreator.ListId = rid;
             ExcelCreator.ExportInterview(path);
 
-            progress.Invoke(new MethodInvoker(progress.Hide));
+            progress.Hide();
             progress = null;
             if (dataGridViewX1.SelectedRows.Count > 0)
             {
