@@ -68,16 +68,7 @@ namespace Quavorio.Resume.Import
                     int resumeId = 0;
                     try
                     {
-                        if (Path.GetExtension(file).ToLower() == ".doc")
-                        {
-                            ImportFromDoc.PositionId = positionId;
-                            resumeId = ImportFromDoc.Import(file);
-                        }
-                        else
-                        {
-                            ImportFromHtml.PositionId = positionId;
-                            resumeId = ImportFromHtml.Import(file);
-                        }
+                        resumeId = ImportFile(file, positionId);
                     }
                     catch { }
                     if (resumeId != 0)
@@ -100,6 +91,23 @@ namespace Quavorio.Resume.Import
                 else
                     OnAnalyzeComplete("");
             }
+        }
+
+        /// <summary>
+        /// 把一个.doc或.htm/.html文件导入为该职位的简历；其它文件或识别的信息太少时返回0
+        /// </summary>
+        internal static int ImportFile(string path, int positionId)
+        {
+            ImportFromDoc.PositionId = positionId;
+            switch (Path.GetExtension(path).ToLower())
+            {
+                case ".doc":
+                    return ImportFromDoc.Import(path);
+                case ".htm":
+                case ".html":
+                    return ImportFromHtml.Import(path);
+            }
+            return 0;
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using CommonLibrary.Import;
 using DevComponents.DotNetBar;
 
@@ -70,19 +69,7 @@ namespace Quavorio.Resume.Import
                     {
                         foreach (string path in mail.Attachmentpath)
                         {
-                            resumeId = 0;
-                            switch (Path.GetExtension(path).ToLower())
-                            {
-                                case ".html":
-                                case ".htm":
-                                    ImportFromHtml.PositionId = mail.Positionid;
-                                    resumeId = ImportFromHtml.Import(path);
-                                    break;
-                                case ".doc":
-                                    ImportFromDoc.PositionId = mail.Positionid;
-                                    resumeId = ImportFromDoc.Import(path);
-                                    break;
-                            }
+                            resumeId = File2Resume.ImportFile(path, mail.Positionid);
                             if (resumeId != 0) Imported(resumeId, mail.Positionid);
                         }
                     }
