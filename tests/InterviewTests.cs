@@ -11,6 +11,7 @@ using Quavorio.Interview;
 using Quavorio.Model;
 using Xunit;
 using Interview = Quavorio.Model.Interview;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -82,11 +83,6 @@ namespace Tests
             return new Interview().FindByID(id) as Interview;
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         private frmInterview Open()
         {
             host = new Form { Size = new System.Drawing.Size(1200, 800) };
@@ -112,20 +108,7 @@ namespace Tests
         // Clicks the entry (ribbon, bar or menu) that shows the item.
         private static void Click(Control root, string itemField)
         {
-            BaseItem item = Field<BaseItem>(root, itemField);
-            Entries(root).First(e => e.Tag == item).PerformClick();
-        }
-
-        private static IEnumerable<ToolStripItem> Entries(Control c)
-        {
-            IEnumerable<ToolStripItem> found = c is ToolStrip ? Entries(((ToolStrip)c).Items) : new ToolStripItem[0];
-            return c.Controls.Cast<Control>().Aggregate(found, (all, child) => all.Concat(Entries(child)));
-        }
-
-        private static IEnumerable<ToolStripItem> Entries(ToolStripItemCollection items)
-        {
-            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(
-                i is ToolStripDropDownItem ? Entries(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
+            ClickItem(root, itemField);
         }
 
         private static void ClickNode(Control c, string text)

@@ -15,6 +15,7 @@ using Quavorio.Mail.Common;
 using Quavorio.Model;
 using Quavorio.Resume.Common;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -154,24 +155,10 @@ namespace Tests
             return tab;
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static IEnumerable<ToolStripItem> Entries(Control c)
-        {
-            IEnumerable<ToolStripItem> items = (c is ToolStrip ? ((ToolStrip)c).Items.Cast<ToolStripItem>() : new ToolStripItem[0])
-                .Concat(c.ContextMenuStrip != null ? c.ContextMenuStrip.Items.Cast<ToolStripItem>() : new ToolStripItem[0]);
-            return items.Concat(items.OfType<ToolStripDropDownItem>().SelectMany(i => i.DropDownItems.Cast<ToolStripItem>()))
-                .Concat(c.Controls.Cast<Control>().SelectMany(Entries));
-        }
-
         /// <summary>Clicks the shown entry (ribbon button, menu entry) of the item in the field.</summary>
         private static void Click(Control owner, string field)
         {
-            object item = Field<object>(owner, field);
-            Entries(owner).First(i => i.Tag == item).PerformClick();
+            ClickItem(owner, field);
         }
 
         /// <summary>Clicks a folder: inbox, drafts, sent, delete, or the text a position's node starts with.</summary>

@@ -15,6 +15,7 @@ using ElsaVia;
 using Quavorio.Mail.Common;
 using Quavorio.Model;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -126,11 +127,6 @@ namespace Tests
             return Path.Combine(Dir, relative.Replace('\\', '/'));
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
         /// <summary>Runs a on the form's own message loop, after the answering timer's tick.</summary>
         private static bool Later(Form f, Action a)
         {
@@ -165,22 +161,6 @@ namespace Tests
             Account.Save(new MailAccount { Email = "hr@example.com", Name = "HR", Smtp = "127.0.0.1", Pop3 = "127.0.0.1", Username = "hr", Pwd = "secret" });
         }
 
-        private static IEnumerable<ToolStripItem> Entries(Control c)
-        {
-            IEnumerable<ToolStripItem> items = c is ToolStrip ? ((ToolStrip)c).Items.Cast<ToolStripItem>() : new ToolStripItem[0];
-            foreach (ToolStripItem i in items.SelectMany(Below)) yield return i;
-            foreach (Control child in c.Controls)
-                foreach (ToolStripItem i in Entries(child)) yield return i;
-        }
-
-        private static IEnumerable<ToolStripItem> Below(ToolStripItem i)
-        {
-            yield return i;
-            if (i is ToolStripDropDownItem)
-                foreach (ToolStripItem sub in ((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>().SelectMany(Below))
-                    yield return sub;
-        }
-
         /// <summary>Clicks the entry that shows frmMain's item (ribbon, toolbar, menu or status bar) named field.</summary>
         private void Click(string field)
         {
@@ -189,8 +169,7 @@ namespace Tests
 
         private static void Click(Control root, string field)
         {
-            object item = Field<object>(root, field);
-            Entries(root).First(i => i.Tag == item).PerformClick();
+            ClickItem(root, field);
             Application.DoEvents();
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Tests
@@ -86,6 +88,34 @@ namespace Tests
                 if (found != null) return found;
             }
             return null;
+        }
+
+        /// <summary>The instance field named name of o: a form's control or item, a worker's state.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Every entry shown under c: tool strip and context menu entries, with their drop-downs.</summary>
+        public static IEnumerable<ToolStripItem> Entries(Control c)
+        {
+            IEnumerable<ToolStripItem> items = (c is ToolStrip ? ((ToolStrip)c).Items.Cast<ToolStripItem>() : new ToolStripItem[0])
+                .Concat(c.ContextMenuStrip != null ? c.ContextMenuStrip.Items.Cast<ToolStripItem>() : new ToolStripItem[0]);
+            return items.SelectMany(Below).Concat(c.Controls.Cast<Control>().SelectMany(Entries));
+        }
+
+        private static IEnumerable<ToolStripItem> Below(ToolStripItem i)
+        {
+            IEnumerable<ToolStripItem> sub = i is ToolStripDropDownItem
+                ? ((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>().SelectMany(Below) : new ToolStripItem[0];
+            return new[] { i }.Concat(sub);
+        }
+
+        /// <summary>Clicks the entry (ribbon, bar or menu) that shows the item in root's field.</summary>
+        public static void ClickItem(Control root, string field)
+        {
+            object item = Field<object>(root, field);
+            Entries(root).First(e => e.Tag == item).PerformClick();
         }
     }
 }
