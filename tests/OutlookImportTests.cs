@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Outlook_TickedMailsImportUnderTheMatchedOrDefaultPosition()
+        public void Outlook_TickedMailsImportUnderTheMatchedOrPickedPosition()
         {
             int oneMail = 0;
             string sql = null;
@@ -102,8 +102,12 @@ namespace Tests
                     grid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["subject"].Value, r.Cells["chk"].Value, r.Cells["position"].Value }));
                 ToolStrip bar = frm.Controls.OfType<ToolStrip>().Single();
                 bar.Items.Cast<ToolStripItem>().Single(i => i.Text == "全选").PerformClick();
-                bar.Items.OfType<ToolStripComboBox>().Single().SelectedIndex = 1;
-                bar.Items.Cast<ToolStripItem>().Single(i => i.Text == "导入").PerformClick();
+                // The unmatched mail's position picked in its row's drop-down.
+                grid.CurrentCell = grid.Rows[0].Cells["position"];
+                grid.BeginEdit(true);
+                ComboBox box = (ComboBox)grid.EditingControl;
+                box.SelectedIndex = box.FindStringExact("Java工程师");
+                Assert.Empty(Ui.Answering(() => bar.Items.Cast<ToolStripItem>().Single(i => i.Text == "导入").PerformClick()));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(2, oneMail);

@@ -396,6 +396,7 @@ namespace Tests
         public void ImportFromExcel_MappedColumnsBecomeResumes()
         {
             OnDesktop("resumes.xls", path => File.Copy(Path.Combine(dir, "data", "resumes.xls"), path));
+            Directory.CreateDirectory(Path.Combine(dir, "config"));
             Open();
             List<string> shown = Run(delegate { Click("btnNewResumer1"); WaitForThread(); }, f =>
             {
@@ -403,12 +404,20 @@ namespace Tests
                 if (!(f is frmNewResumeFromExcel)) return false;
                 Pick(C<ComboBox>(f, "cbPosition"), "前端工程师");
                 Ui.Click(f, "选择Excel文件");
-                string[] fields = { "name", "sex", "birthday", "edulevel", "experience", "mobilephone" };
-                for (int i = 0; i < fields.Length; i++) C<DataGridView>(f, "dataGridViewX1").Rows[i].Cells["DataField"].Value = fields[i];
+                // Each column's field picked in its drop-down (the Excel column names are the fields' shown names).
+                DataGridView grid = C<DataGridView>(f, "dataGridViewX1");
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    grid.CurrentCell = row.Cells["DataField"];
+                    Pick((ComboBox)grid.EditingControl, row.Cells["ExcelColumn"].Value.ToString());
+                }
+                grid.CurrentCell = grid.Rows[0].Cells["ExcelColumn"];
+                Ui.Click(f, "保存配置信息");
                 Ui.Click(f, "导入");
                 return true;
             });
             Assert.Equal("Excel导入完毕", shown.Last());
+            Assert.StartsWith("姓名:name;\r\n性别:sex;", File.ReadAllText(Path.Combine(dir, "config", "er.cfg")));
             List<BasicInfo> list = new BasicInfo().FindList("positionid=" + web + " order by id");
             Assert.Equal(new[] { "张三", "李四" }, list.Select(b => b.Name));
             Assert.Equal(new object[] { "男", new DateTime(1990, 5, 12), "13800138000", list[0].ID.ToString("000000"), 1, "十年以上" },
@@ -479,6 +488,8 @@ namespace Tests
             Select("张三", "李四", "王五");
             Run(() => Click("btnDelr"));
             Assert.Equal(new[] { 3, 3, 3 }, new[] { zs, ls, ww }.Select(id => Find(id).ResumeStatus));
+            // The progress window, hidden at the end, no longer keeps the window disabled.
+            Assert.True(host.Enabled);
             ClickNode(Node("nodeDel"));
             Assert.Equal("清空", F<ButtonItem>("btnDelr").Text);
             Select("王五");

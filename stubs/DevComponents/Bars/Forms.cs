@@ -1,7 +1,9 @@
 // Stand-in for the UI control suite (DevComponents DotNetBar): the form bases (plain WinForms forms
 // here), the balloon, the message box, super tooltips and the predefined colour schemes.
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Rendering;
 
@@ -9,14 +11,26 @@ namespace DevComponents.DotNetBar
 {
     // A form shown or hidden from another thread (the program hides its progress window from a
     // worker) changes on its own thread, as a window does on Windows; Mono would wait for ever.
+    // Hiding a modal form ends its ShowDialog; Windows then enables again the forms the dialog
+    // disabled, Mono only when the dialog closes (the progress window refuses to): here it is done
+    // on hiding, from Mono's own list of those forms.
     public class Office2007Form : Form
     {
         protected override void SetVisibleCore(bool value)
         {
             if (IsHandleCreated && InvokeRequired)
+            {
                 Invoke(new MethodInvoker(delegate { SetVisibleCore(value); }));
-            else
-                base.SetVisibleCore(value);
+                return;
+            }
+            base.SetVisibleCore(value);
+            FieldInfo field = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (value || !Modal || field == null)
+                return;
+            IList disabled = (IList)field.GetValue(this);
+            foreach (Form f in disabled)
+                f.Enabled = true;
+            disabled.Clear();
         }
     }
 

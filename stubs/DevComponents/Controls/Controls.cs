@@ -1,6 +1,8 @@
 // Stand-in for the UI control suite (DevComponents DotNetBar.Controls): TextBoxX, ComboBoxEx,
 // DataGridViewX, ProgressBarX, ListViewEx and GroupPanel, each the WinForms control it extends;
 // the suite's look-and-feel properties only keep their values.
+using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -48,6 +50,44 @@ namespace DevComponents.DotNetBar.Controls
     {
         public bool HighlightSelectedColumnHeaders { get; set; }
         public bool PaintEnhancedSelection { get; set; }
+
+        // A pick in a drop-down cell gives the cell the entry's ValueMember value, and the cell shows
+        // the entry's DisplayMember, as on .NET; Mono's drop-down cell keeps and shows the text it is
+        // given, so the grid's drop-down columns get a cell that looks the entry up both ways.
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewComboBoxColumn)
+                e.Column.CellTemplate = new ValueComboBoxCell();
+            base.OnColumnAdded(e);
+        }
+
+        private class ValueComboBoxCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return Lookup(DisplayMember, formattedValue, ValueMember)
+                    ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return Lookup(ValueMember, value, DisplayMember)
+                    ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            // The member to of the entry whose member from equals key; null when no entry has it.
+            private object Lookup(string from, object key, string to)
+            {
+                IList items = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+                foreach (object item in DisplayMember == "" || ValueMember == "" || items == null ? new object[0] : items)
+                {
+                    PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                    if (Equals(properties.Find(from, true).GetValue(item), key))
+                        return properties.Find(to, true).GetValue(item);
+                }
+                return null;
+            }
+        }
     }
 
     public class ProgressBarX : ProgressBar

@@ -21,7 +21,7 @@ namespace Quavorio.Resume.Import
         private System.Windows.Forms.ToolStripComboBox cbPosition;
         private System.Windows.Forms.ToolStripButton btnImport;
         private System.Windows.Forms.TreeView FoldersTree;
-        private System.Windows.Forms.DataGridView dataGridView1;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridView1;
         private System.Windows.Forms.DataGridViewCheckBoxColumn chk;
         private System.Windows.Forms.DataGridViewComboBoxColumn position;
         private System.Windows.Forms.DataGridViewTextBoxColumn subject;
@@ -37,7 +37,7 @@ namespace Quavorio.Resume.Import
             this.cbPosition = new System.Windows.Forms.ToolStripComboBox();
             this.btnImport = new System.Windows.Forms.ToolStripButton();
             this.FoldersTree = new System.Windows.Forms.TreeView();
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dataGridView1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.chk = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.position = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.subject = new System.Windows.Forms.DataGridViewTextBoxColumn();
