@@ -177,6 +177,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Paging_OffersTheNewPage_WhenTheTabIsShownAgain()
+        {
+            RunStatus.InterviewCount = 3;
+            frmInterview f = Open();
+            AddInterview(wang, java, "笔试", today.AddHours(11), "未通知", false);
+            f.InitTree();                   // as frmMain does on switching back to the tab
+            f.ReBindCurrentPageData();
+            Assert.Equal("1/2", Field<LabelItem>(f, "lIndex").Text);
+            Assert.Equal(new[] { false, false, true, true },
+                new[] { "btnFirst", "btnPre", "btnNext", "btnLast" }.Select(b => Field<ButtonItem>(f, b).Enabled));
+        }
+
+        [Fact]
         public void Search_ByPositionAndCandidate_AndAgainWithTheKeptCriteria()
         {
             frmInterview f = Open();
@@ -324,6 +337,22 @@ namespace Tests
                 Directory.Delete(plain, true);
                 Directory.Delete(withResumes, true);
                 File.Delete(resume);
+            }
+        }
+
+        [Fact]
+        public void Export_HoldsEachTickedInterviewOfOneCandidate()
+        {
+            int written = AddInterview(zhang, java, "笔试", today.AddHours(11), "未通知", false);
+            frmInterview f = Open();
+            Select(f, i1, written);
+            List<string> shown = new List<string>();
+            foreach (string item in new[] { "btnExporti1", "btnExporti2" })
+            {
+                string folder = Export(f, item, item == "btnExporti1" ? "导出完毕" : "有几个简历没有原始简历", shown);
+                string xls = File.ReadAllText(Directory.GetFiles(folder, "面试计划*.xls").Single());
+                Directory.Delete(folder, true);
+                Assert.True(xls.Contains("初试") && xls.Contains("笔试"), item);
             }
         }
 

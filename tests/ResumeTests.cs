@@ -390,6 +390,8 @@ namespace Tests
             Assert.Equal(new object[] { java, "女", 6, "本科", b.ID.ToString("000000"), "新简历", 1, "" },
                 new object[] { b.PositionId, b.Sex, b.EduLevel, b.EduLevelText, b.No, b.Status, b.ResumeStatus, b.FilePath });
             Assert.Equal(new[] { "孙七" }, Names());
+            Click("btnWeekr");                          // 时间: 一周内
+            Assert.Equal(new[] { "孙七" }, Names());
         }
 
         [Fact]

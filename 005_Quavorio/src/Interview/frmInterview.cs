@@ -462,16 +462,10 @@ namespace Quavorio.Interview
             BindData(SearchCondition + " order by id desc limit " + ((currentPage - 1) * RunStatus.InterviewCount) + ", " + RunStatus.InterviewCount);
             SetColumnsSortMode();
 
-            if (currentPage == 1)
-            {
-                btnFirst.Enabled = false;
-                btnPre.Enabled = false;
-            }
-            if (pageCount == 1)
-            {
-                btnNext.Enabled = false;
-                btnLast.Enabled = false;
-            }
+            btnFirst.Enabled = currentPage > 1;
+            btnPre.Enabled = currentPage > 1;
+            btnNext.Enabled = currentPage < pageCount;
+            btnLast.Enabled = currentPage < pageCount;
             if (dataCount != 0)
             {
                 lResult.Text = "共" + dataCount + "条面试记录";
@@ -911,7 +905,7 @@ namespace Quavorio.Interview
                 List<int> ids = new List<int>();
                 foreach (DataGridViewRow d in dataGridViewX1.SelectedRows)
                 {
-                    ids.Add(Convert.ToInt32(d.Cells["resumeid"].Value));
+                    ids.Add(Convert.ToInt32(d.Cells["id"].Value));
                 }
                 string path = "";
                 Random r = new Random();
@@ -989,8 +983,7 @@ namespace Quavorio.Interview
             foreach (DataGridViewRow d in dataGridViewX1.SelectedRows)
             {
                 int id = Convert.ToInt32(d.Cells["ID"].Value);
-                int rid0 = Convert.ToInt32(d.Cells["resumeid"].Value);
-                rid.Add(rid0);
+                rid.Add(id);
                 try
                 {
                     Thread.Sleep(200);
@@ -1022,8 +1015,6 @@ namespace Quavorio.Interview
                 }
             }
 
-            // The Excel export uses resume IDs, while the file copy above looks records up by
-            // interview ID.
             ExcelCreator.ListId = rid;
             ExcelCreator.ExportInterview(path);
 

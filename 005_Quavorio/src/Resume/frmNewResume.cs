@@ -450,6 +450,7 @@ namespace Quavorio.Resume
                     basic.Tag = "";
                     basic.FileFrom = "其它";
                     basic.FilePath = "";
+                    basic.AddTime = DateTime.Now;
                     // The number is built from the ID that Save assigns, so the record is saved
                     // first and then updated with No; a failure in Update leaves a saved row
                     // without a number.

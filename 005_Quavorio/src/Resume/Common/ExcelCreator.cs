@@ -110,7 +110,7 @@ namespace Quavorio.Resume.Common
                 string row = InterviewRow;
                 // Ids with no matching record still emit the row template with its placeholders
                 // left in place.
-                System.Data.DataTable dtResume = vi.FindTable("resumeid=" + id);
+                System.Data.DataTable dtResume = vi.FindTable("id=" + id);
                 if (dtResume.Rows.Count > 0)
                     row = ReplaceStr(row, dtResume.Rows[0]);
                 rows += row + "\r\n";
