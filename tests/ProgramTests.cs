@@ -419,21 +419,52 @@ namespace Tests
         }
 
         [Fact]
-        public void CompanyProfile_IsRegisteredWithTheRecordService_AndSaved()
+        public void Settings_CompanyProfileIsRegisteredWithTheRecordServiceAndSaved_MailAccountIsSaved_PagesStay()
         {
             Start();
+            bool mailStays = false, cancelShown = true;
             List<string> shown = Ui.Answering(() => Click("btnSysinfo"), f => f is frmAllConfig && Later(f, delegate
             {
                 Form page = f.Controls.Find("frmSysInfo", true).OfType<frmSysInfo>().Single();
                 FillProfile(page, "0532-88888888");
                 Ui.Click(page, "保存");
+                // issue 17 item 2: the mail page saves and stays, as the company page does.
+                Field<System.Windows.Forms.TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Form mail = f.Controls.Find("frmConfig", true).OfType<Quavorio.Mail.frmConfig>().Single();
+                cancelShown = Ui.Find<Button>(mail, "取消").Visible;
+                Fill(mail, "tbEmail", "hr@example.com");
+                Fill(mail, "tbPop3", "127.0.0.1");
+                Ui.Click(mail, "保存");
+                mailStays = mail.Visible && mail.Parent != null;
                 f.Close();
             }));
             Assert.Contains("保存成功", shown[1]);
+            Assert.Contains("保存成功", shown[2]);
+            Assert.True(mailStays);
+            Assert.False(cancelShown);
+            Assert.Equal(new[] { "hr@example.com", "127.0.0.1" }, new[] { Account.GetAccount().Email, Account.GetAccount().Pop3 });
             Assert.Equal(1, ws.Count("HKRecord.AddFirstRecordNew"));
             Sysinfo s = new Sysinfo().FindByID(1) as Sysinfo;
             Assert.Equal(new[] { "星河科技", "青岛", "王经理", "0532-88888888", "hr@example.com", "科技路1号" },
                 new[] { s.Companyname, s.City, s.Hr, s.Tel, s.Email, s.Address });
+        }
+
+        [Fact]
+        public void UpdateOffer_AnsweredYes_StartsTheUpdaterWithPidAndCsn_AndTheProgramKeepsRunning()
+        {
+            // issue 17 item 1: the update service reports a newer version. HKUpdate checks once per process:
+            // its worker is cleared so that this start checks again.
+            File.WriteAllText(Path.Combine(ws.Data, "version.txt"), "9.0.0.0");
+            string log = Path.Combine(Path.GetTempPath(), "app-update.log");
+            File.Delete(log);
+            typeof(HKUpdate).GetField("worker", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Start();
+            Func<bool> logged = () => File.Exists(log) && File.ReadAllText(log).EndsWith("\t" + Process.GetCurrentProcess().Id + "\t" + RunStatus.CSN + Environment.NewLine);
+            List<string> shown = Ui.Answering(() => Until(logged), f => Later(f, () => Ui.Click(f, "是", "Yes")));
+            Assert.Contains("发现新版本，是否进行更新？", shown.Single());
+            Assert.True(logged());
+            Until(() => false, 1000);
+            Assert.True(main.Visible);
         }
 
         /// <summary>Pumps messages until done() or the time is up.</summary>

@@ -13,10 +13,12 @@ namespace ElsaVia
         {
             InitializeComponent();
             frmSysInfo sysinfo = new frmSysInfo();
-            // The page stays open after saving.
+            // The pages stay open after saving.
             sysinfo.IsClose = false;
             AddPage("基本信息", sysinfo);
-            AddPage("邮件配置", new Quavorio.Mail.frmConfig());
+            Quavorio.Mail.frmConfig mail = new Quavorio.Mail.frmConfig();
+            mail.IsClose = false;
+            AddPage("邮件配置", mail);
         }
 
         private void AddPage(string text, Form form)

@@ -66,9 +66,20 @@ namespace Quavorio.Mail
 
             if (OnRefreshMailAccount != null)
                 OnRefreshMailAccount();
+            // Closes by default; a host page (系统配置) sets IsClose to false to keep it open after saving.
+            if (!isClose)
+            {
+                MessageBoxEx.Show("保存成功");
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
+
+        /// <summary>Whether 保存 closes the form; off, 取消 is not shown either (as on the company page).</summary>
+        public bool IsClose { get { return isClose; } set { isClose = value; btnCancel.Visible = value; } }
+
+        private bool isClose = true;
 
         private TextBox AddField(string name, string caption, int top)
         {
