@@ -332,6 +332,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Receive_FromAnEmptyMailbox_SaysSoAndLeavesTheProgramFree()
+        {
+            frmMail tab = Tab();
+            Answering(() =>
+            {
+                Click(tab, "btnReAndImportm");
+                Wait(() => Seen("没有新邮件"));
+            });
+            Assert.Equal(MutexOperator.None, RunStatus.OperatorLock);
+        }
+
+        [Fact]
         public void Browse_PositionFoldersAndDateFilter_AClickShowsTheMail_ADoubleClickOpensIt()
         {
             AddMail("你好", 1, 0, "<p>hello</p>", null, 3);
@@ -430,6 +442,28 @@ namespace Tests
             });
             Assert.Equal("面试安排", Received().Single().Subject);
             Assert.Equal("面试安排", Mails("location=3").Single().Subject);
+        }
+
+        [Fact]
+        public void Save_KeepsTheNewMailInTheDraftsUnsent()
+        {
+            frmMail tab = Tab();
+            Answering(() =>
+            {
+                Click(tab, "btnNewm");
+                Wait(() => !Field<Thread>(tab, "backThread").IsAlive);
+            }, answer: f =>
+            {
+                if (!(f is frmNewMail)) return false;
+                f.Controls.Find("tbTo", true)[0].Text = "boss@mailtests.example";
+                f.Controls.Find("tbSubject", true)[0].Text = "面试安排";
+                Ui.Click(f, "保存");
+                return true;
+            });
+            Folder(tab, "drafts");
+            Assert.Equal(new[] { "面试安排" }, Listed(tab));
+            Assert.Empty(Received());
+            Assert.False(Seen("发送失败"));
         }
 
         [Fact]

@@ -428,7 +428,7 @@ namespace Tests
                 Form page = f.Controls.Find("frmSysInfo", true).OfType<frmSysInfo>().Single();
                 FillProfile(page, "0532-88888888");
                 Ui.Click(page, "保存");
-                // issue 17 item 2: the mail page saves and stays, as the company page does.
+                // The mail page saves and stays, as the company page does.
                 Field<System.Windows.Forms.TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Form mail = f.Controls.Find("frmConfig", true).OfType<Quavorio.Mail.frmConfig>().Single();
                 cancelShown = Ui.Find<Button>(mail, "取消").Visible;
@@ -452,7 +452,7 @@ namespace Tests
         [Fact]
         public void UpdateOffer_AnsweredYes_StartsTheUpdaterWithPidAndCsn_AndTheProgramKeepsRunning()
         {
-            // issue 17 item 1: the update service reports a newer version. HKUpdate checks once per process:
+            // The update service reports a newer version. HKUpdate checks once per process:
             // its worker is cleared so that this start checks again.
             File.WriteAllText(Path.Combine(ws.Data, "version.txt"), "9.0.0.0");
             string log = Path.Combine(Path.GetTempPath(), "app-update.log");

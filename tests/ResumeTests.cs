@@ -429,13 +429,15 @@ namespace Tests
         }
 
         [Fact]
-        public void ImportFromFolder_WordAndHtmlFiles()
+        public void ImportFromFolder_WordHtmlAndMailFiles()
         {
             string folder = Path.Combine(dir, "file", "cv");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "a.doc"), Cv("张三", "\r\n"));
             File.WriteAllText(Path.Combine(folder, "b.htm"), "<html><body><p>" + Cv("李四", "</p><p>") + "</p></body></html>");
             File.WriteAllText(Path.Combine(folder, "c.txt"), Cv("王五", "\r\n"));
+            File.WriteAllText(Path.Combine(folder, "d.eml"), "From: cv@example.com\r\nSubject: cv\r\nContent-Type: text/html; charset=utf-8\r\n\r\n"
+                + "<html><body><p>" + Cv("赵六", "</p><p>") + "</p></body></html>");
             Open();
             List<string> shown = Run(delegate { Click("btnFiler"); WaitForThread(); }, Fill<frmFolder>(f =>
             {
@@ -443,8 +445,8 @@ namespace Tests
                 Pick(C<ComboBox>(f, "cbPosition"), "Java工程师");
             }, "导入"));
             Assert.Equal("本地文件导入完毕", shown.Last());
-            Assert.Equal(new[] { "张三", "李四" }, new BasicInfo().FindList("positionid=" + java + " order by id").Select(b => b.Name));
-            Assert.Equal(new[] { "李四", "张三" }, Names());
+            Assert.Equal(new[] { "张三", "李四", "赵六" }, new BasicInfo().FindList("positionid=" + java + " order by id").Select(b => b.Name));
+            Assert.Equal(new[] { "赵六", "李四", "张三" }, Names());
         }
 
         [Fact]

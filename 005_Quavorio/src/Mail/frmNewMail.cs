@@ -12,7 +12,7 @@ using Quavorio.Mail.Controls;
 namespace Quavorio.Mail
 {
     /// <summary>
-    /// 写邮件（新建、回复、转发、编辑）并发送。发送的邮件存入已发件箱，发送失败的存入草稿箱
+    /// 写邮件（新建、回复、转发、编辑）并发送或保存。发送的邮件存入已发件箱，保存的和发送失败的存入草稿箱
     /// </summary>
     public class frmNewMail : Form
     {
@@ -25,6 +25,7 @@ namespace Quavorio.Mail
         private EditorEx mailHtml;
         private Panel panel2;
         private Button btnSend;
+        private Button btnSave;
         private Button btnCancel;
         /// <summary>
         /// 随邮件发送的附件（原邮件的附件）
@@ -152,21 +153,9 @@ namespace Quavorio.Mail
             }
 
             MailAccount account = Account.GetAccount();
-            MailMessage msg;
-            try
-            {
-                msg = GetMail(account);
-            }
-            catch (FormatException)
-            {
-                MessageBoxEx.Show("邮件地址格式不正确");
+            MailMessage msg = GetCheckedMail(account);
+            if (msg == null)
                 return;
-            }
-            catch (ArgumentException)
-            {
-                MessageBoxEx.Show("邮件地址格式不正确");
-                return;
-            }
 
             if (progressbar != null)
                 progressbar.Text = "正在发送邮件";
@@ -189,6 +178,40 @@ namespace Quavorio.Mail
 
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// 保存：不发送，存入草稿箱
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            MailAccount account = Account.GetAccount();
+            MailMessage msg = GetCheckedMail(account);
+            if (msg == null)
+                return;
+            SaveMail(account, msg, 2);
+            msg.Dispose();
+            this.Close();
+        }
+
+        /// <summary>
+        /// 生成邮件；地址格式不正确时提示并返回null
+        /// </summary>
+        private MailMessage GetCheckedMail(MailAccount account)
+        {
+            try
+            {
+                return GetMail(account);
+            }
+            catch (FormatException)
+            {
+                MessageBoxEx.Show("邮件地址格式不正确");
+            }
+            catch (ArgumentException)
+            {
+                MessageBoxEx.Show("邮件地址格式不正确");
+            }
+            return null;
         }
 
         /// <summary>
@@ -266,6 +289,7 @@ namespace Quavorio.Mail
             this.mailHtml = new EditorEx();
             this.panel2 = new Panel();
             this.btnSend = new Button();
+            this.btnSave = new Button();
             this.btnCancel = new Button();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -329,6 +353,7 @@ namespace Quavorio.Mail
             // panel2
             // 
             this.panel2.Controls.Add(this.btnSend);
+            this.panel2.Controls.Add(this.btnSave);
             this.panel2.Controls.Add(this.btnCancel);
             this.panel2.Dock = DockStyle.Bottom;
             this.panel2.Name = "panel2";
@@ -337,12 +362,22 @@ namespace Quavorio.Mail
             // btnSend
             // 
             this.btnSend.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnSend.Location = new System.Drawing.Point(474, 6);
+            this.btnSend.Location = new System.Drawing.Point(393, 6);
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(75, 23);
             this.btnSend.TabIndex = 3;
             this.btnSend.Text = "发送";
             this.btnSend.Click += new EventHandler(this.btnSend_Click);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnSave.Location = new System.Drawing.Point(474, 6);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.TabIndex = 4;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             // 
             // btnCancel
             // 
@@ -351,7 +386,7 @@ namespace Quavorio.Mail
             this.btnCancel.Location = new System.Drawing.Point(555, 6);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 4;
+            this.btnCancel.TabIndex = 5;
             this.btnCancel.Text = "取消";
             // 
             // frmNewMail

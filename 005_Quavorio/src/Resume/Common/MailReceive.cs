@@ -52,7 +52,6 @@ namespace Quavorio.Resume.Common
                 conn.Connect(account.Pop3, 110);
                 conn.Authenticate(account.Username, account.Pwd);
                 int count = conn.GetMessageCount();
-                if (count == 0) return;
                 progressbar.Maximum= count;
                 Model.Mail mailHistory = new Model.Mail();
                 Position p = new Position();

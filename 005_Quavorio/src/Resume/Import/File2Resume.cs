@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using anmar.SharpMimeTools;
 using CommonLibrary.Common;
 using CommonLibrary.Import;
 using DevComponents.DotNetBar;
@@ -8,7 +9,7 @@ using DevComponents.DotNetBar;
 namespace Quavorio.Resume.Import
 {
     /// <summary>
-    /// 把一个文件夹中的Word(.doc)和网页(.htm/.html)简历逐个导入
+    /// 把一个文件夹中的Word(.doc)、网页(.htm/.html)和邮件(.eml)简历逐个导入
     /// </summary>
     public class File2Resume
     {
@@ -56,7 +57,7 @@ namespace Quavorio.Resume.Import
                 foreach (string file in Directory.GetFiles(folder))
                 {
                     string ext = Path.GetExtension(file).ToLower();
-                    if (ext == ".doc" || ext == ".htm" || ext == ".html") files.Add(file);
+                    if (ext == ".doc" || ext == ".htm" || ext == ".html" || ext == ".eml") files.Add(file);
                 }
                 progressbar.Maximum = files.Count;
                 int i = 0;
@@ -94,7 +95,7 @@ namespace Quavorio.Resume.Import
         }
 
         /// <summary>
-        /// 把一个.doc或.htm/.html文件导入为该职位的简历；其它文件或识别的信息太少时返回0
+        /// 把一个.doc、.htm/.html或.eml文件导入为该职位的简历；其它文件或识别的信息太少时返回0
         /// </summary>
         internal static int ImportFile(string path, int positionId)
         {
@@ -106,8 +107,30 @@ namespace Quavorio.Resume.Import
                 case ".htm":
                 case ".html":
                     return ImportFromHtml.Import(path);
+                case ".eml":
+                    return ImportMail(path, positionId);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// 像收到的邮件一样导入邮件文件：正文和暂存到临时文件夹的附件交给Mail2Resume解析；返回导入的简历ID
+        /// </summary>
+        private static int ImportMail(string path, int positionId)
+        {
+            SharpMessage message = new SharpMessage(File.ReadAllText(path));
+            MailInfo mail = new MailInfo();
+            mail.Positionid = positionId;
+            mail.Bodytext = message.Body;
+            mail.Attachmentpath = new List<string>();
+            foreach (SharpAttachment attachment in message.Attachments)
+            {
+                if (attachment.Name != "" && attachment.Name != ".." && attachment.Name.IndexOfAny(new char[] { '\\', '/' }) < 0)
+                    mail.Attachmentpath.Add(attachment.Save(Path.GetTempPath() + "quavorio", true).FullName);
+            }
+            int resumeId = 0;
+            Mail2Resume.Import(mail, delegate(int id, int position) { resumeId = id; });
+            return resumeId;
         }
     }
 }

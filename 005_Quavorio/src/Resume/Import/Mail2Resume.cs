@@ -59,20 +59,7 @@ namespace Quavorio.Resume.Import
                 progressbar.Text = "正在分析邮件" + i + "/" + mailList.Count;
                 try
                 {
-                    ImportFromHtml.PositionId = mail.Positionid;
-                    int resumeId = ImportFromHtml.MailBody2Resume(mail.Bodytext);
-                    if (resumeId != 0)
-                    {
-                        Imported(resumeId, mail.Positionid);
-                    }
-                    else if (mail.Attachmentpath != null)
-                    {
-                        foreach (string path in mail.Attachmentpath)
-                        {
-                            resumeId = File2Resume.ImportFile(path, mail.Positionid);
-                            if (resumeId != 0) Imported(resumeId, mail.Positionid);
-                        }
-                    }
+                    Import(mail, Imported);
                 }
                 catch { }
             }
@@ -83,6 +70,27 @@ namespace Quavorio.Resume.Import
                     OnAnalyzeMailComplete("id between " + minResumeId + " and " + maxResumeId + " and resumestatus=1");
                 else
                     OnAnalyzeMailComplete("");
+            }
+        }
+
+        /// <summary>
+        /// 导入一封邮件：先解析正文，正文不是简历时再解析附件；每导入一份简历以简历ID和职位ID调用imported
+        /// </summary>
+        internal static void Import(MailInfo mail, Action<int, int> imported)
+        {
+            ImportFromHtml.PositionId = mail.Positionid;
+            int resumeId = ImportFromHtml.MailBody2Resume(mail.Bodytext);
+            if (resumeId != 0)
+            {
+                imported(resumeId, mail.Positionid);
+            }
+            else if (mail.Attachmentpath != null)
+            {
+                foreach (string path in mail.Attachmentpath)
+                {
+                    resumeId = File2Resume.ImportFile(path, mail.Positionid);
+                    if (resumeId != 0) imported(resumeId, mail.Positionid);
+                }
             }
         }
 
