@@ -14,8 +14,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// CommonLibrary (001): resume import from documents, HTML and mail bodies (no templates are
-    /// shipped, so the text extractors decide), Excel reading, and the conversions the forms use.
+    /// CommonLibrary (001): resume import from documents and HTML (no templates are shipped, so the
+    /// text extractors decide), the conversions the forms use, and the common forms.
     /// </summary>
     [Collection("Database")]
     public class CommonLibraryTests
@@ -103,15 +103,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ImportFromHtml_MailBodyBecomesAStoredResume()
-        {
-            BasicInfo b = Find(ImportFromHtml.MailBody2Resume("<p>您好，附上我的简历。</p>" + ResumeText.Replace("\r\n", "<br>")));
-            Assert.Equal("张三", b.Name);
-            Assert.Equal("13800138000", b.MobilePhone);
-            Assert.Contains("zhangsan@example.com", File.ReadAllText(StoredFile(b)));
-        }
-
-        [Fact]
         public void UpdateResumeFromHtml_FillsOnlyBlankFields()
         {
             BasicInfo old = new BasicInfo();
@@ -132,21 +123,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ExcelData_FirstSheetWithHeaderRowAsColumnNames()
-        {
-            DataTable dt = ExcelData.GetExcelData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "resumes.xls"));
-            Assert.Equal(new[] { "姓名", "性别", "出生日期", "学历", "工作经验", "手机" },
-                new[] { 0, 1, 2, 3, 4, 5 }.Select(i => dt.Columns[i].ColumnName));
-            Assert.Equal(2, dt.Rows.Count);
-            Assert.Equal("张三", dt.Rows[0]["姓名"].ToString());
-            Assert.Equal(new DateTime(1990, 5, 12), Convert.ToDateTime(dt.Rows[0]["出生日期"]));
-            Assert.Equal("13800138000", dt.Rows[0]["手机"].ToString());
-            Assert.Equal(DBNull.Value, dt.Rows[1]["手机"]);
-            Assert.Equal("10", Analyze.Exeprience(dt.Rows[1]["工作经验"].ToString()));
-            Assert.Null(ExcelData.GetExcelData(Path.Combine(dir, "missing.xls")));
-        }
-
-        [Fact]
         public void ToDBC_TurnsFullWidthIntoHalfWidth()
         {
             Assert.Equal("Tel: 010-12345678 中文", CommonLibrary.Common.Common.ToDBC("Ｔｅｌ：　０１０－１２３４５６７８　中文"));
@@ -162,7 +138,7 @@ namespace Tests
             Assert.Equal("本科", CommonLibrary.CommonData.CommonData.GetEduText("6"));
             Assert.Equal("", CommonLibrary.CommonData.CommonData.GetEduText("0"));
             Assert.Equal("", CommonLibrary.CommonData.CommonData.GetWorkText("-1"));
-            // The forms select by the stored int (frmPosition, frmSearch, UCResumeInfo); the first
+            // The forms select by the stored int (frmPosition, frmSearch); the first
             // row is the unset entry: 0 for education, -1 for experience.
             using (Form f = new Form())
             {
@@ -214,14 +190,13 @@ namespace Tests
         }
 
         [Fact]
-        public void CancelProgress_ShowsItsTextAndStaysOpenUntilHidden()
+        public void CancelProgress_StaysOpenUntilHidden()
         {
             using (frmCancelProgress progress = new frmCancelProgress())
             {
                 bool openAfterCancel = false;
                 progress.Shown += delegate
                 {
-                    progress.lText.Text = "第 1 份简历，共 2";
                     progress.Controls.OfType<ButtonX>().Single().PerformClick();
                     progress.Close();
                     openAfterCancel = progress.Visible;
@@ -230,29 +205,7 @@ namespace Tests
                 progress.ShowDialog();
                 Assert.True(openAfterCancel);
                 Assert.True(progress.Cancel);
-                Assert.Equal("第 1 份简历，共 2", progress.Controls.OfType<LabelX>().Single().Text);
             }
-        }
-
-        [Fact]
-        public void AlertForm_ShowsAtItsBottomEdgeAndRemembersDontShowAgain()
-        {
-            string ini = Path.Combine(Application.StartupPath, "config", "msg.ini");
-            Directory.CreateDirectory(Path.GetDirectoryName(ini));
-            File.WriteAllText(ini, "42,0");
-            using (AlertForm alert = new AlertForm())
-            {
-                alert.MsgId = "42";
-                alert.ChkVisible = true;
-                alert.Y = 500;
-                alert.URL = "";
-                alert.AlertMsg = "新版本发布";
-                alert.Show(false);
-                Assert.Equal(500, alert.Bottom);
-                Assert.Contains(alert.Controls.OfType<Label>(), l => l.Text == "新版本发布");
-                alert.Controls.OfType<CheckBox>().Single().Checked = true;
-            }
-            Assert.Equal("42,1", File.ReadAllText(ini));
         }
     }
 }

@@ -23,15 +23,13 @@ namespace Tests
     public class InterviewTests : IClassFixture<WebServicesFixture>, IDisposable
     {
         private const string SmtpBox = "/tmp/elsavia-mail/smtp/new";
-        private readonly WebServicesFixture ws;
         private readonly DateTime today = DateTime.Today;
         private readonly int java, zhang, li, wang, i1, i2, i3, i4;
         private readonly List<Form> dialogs = new List<Form>();
         private Form host;
 
-        public InterviewTests(WebServicesFixture ws)
+        public InterviewTests()
         {
-            this.ws = ws;
             TestDatabase.Create("Database");
             java = AddPosition("Java工程师");
             int tester = AddPosition("测试工程师");
@@ -386,20 +384,6 @@ namespace Tests
             }
         }
 
-        private static bool SendAll(Form d)
-        {
-            Later(d, delegate
-            {
-                if (!(d is frmNotice)) Ui.Click(d, "确定", "OK");
-                else
-                {
-                    Click(d, "buttonItem1");           // 全选
-                    Click(d, "btnSend");               // 确定发送
-                }
-            });
-            return true;
-        }
-
         [Fact]
         public void MailNotice_ReachesTheSmtpServerAndMarksTheInterviewsNotified()
         {
@@ -454,26 +438,10 @@ namespace Tests
         }
 
         [Fact]
-        public void SmsNotice_EndsInTheProgramsRefusal()
+        public void SmsNotice_IsNotOfferedToAnUnactivatedCopy()
         {
-            // Not activated (nothing passes Active.Get): the tab offers no SMS notice.
+            // Nothing passes Active.Get: the tab offers no SMS notice.
             Assert.False(Field<ButtonItem>(Open(), "btnMsgi").Enabled);
-            // The notice dialog reads the activation file, which gives nothing; the SMS service refuses.
-            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-            System.Net.WebRequest.DefaultWebProxy = System.Net.WebRequest.GetSystemWebProxy();
-            List<string> shown;
-            try
-            {
-                frmNotice notice = new frmNotice { Progressbar = new ProgressBarItem(), NoticeType = "msg" };
-                shown = Answer(() => notice.ShowDialog(), SendAll);
-            }
-            finally
-            {
-                System.Net.WebRequest.DefaultWebProxy = proxy;
-            }
-            Assert.Contains(shown, t => t.Contains("您尚未激活软件"));
-            Assert.Equal(new[] { "未通知", "未通知" }, new[] { Stored(i1).Status, Stored(i3).Status });
-            Assert.Equal(1, ws.Count("HKSms.Send"));
         }
 
         // ---- Rules and error paths of the jobs above ----

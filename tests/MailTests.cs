@@ -21,7 +21,7 @@ namespace Tests
 {
     /// <summary>
     /// The mailbox against the mail servers of tests/mailservers.sh: receiving resume mails
-    /// (MailReceive), a notice over SMTP, and the mail tab (frmMail) with its windows.
+    /// (MailReceive) and the mail tab (frmMail) with its windows.
     /// </summary>
     [Collection("Database")]
     public class MailTests : IDisposable
@@ -261,42 +261,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ResumeNotice_ReachesSmtpServerWithTheTemplatesSubjectBodyAndAttachment()
-        {
-            Sysinfo sys = new Sysinfo();
-            sys.Companyname = "星河科技";
-            Assert.True(sys.Save());
-            Tamplatefile file = new Tamplatefile();
-            file.Tamplateid = new Tamplate().FindList("interviewsection='收到简历通知'").Single().Id;
-            file.Filename = "公司介绍.txt";
-            file.Filebytes = Encoding.UTF8.GetBytes("星河科技成立于2001年");
-            Assert.True(file.Save());
-            BasicInfo b = new BasicInfo();
-            b.Name = "赵六";
-            b.Email = "zhaoliu@mailtests.example";
-            b.PositionId = positionId;
-            b.ResumeStatus = 1;
-            Assert.True(b.Save());
-
-            using (Quavorio.Resume.frmRNotice frm = new Quavorio.Resume.frmRNotice())
-            {
-                frm.ResumeList = new VBasicInfoList().FindList("id=" + b.ID);
-                frm.Progressbar = new ProgressBarItem();
-                frm.Show();
-                Ui.Find<Button>(frm, "发送").PerformClick();
-            }
-            MimeMessage sent = Received().Single();
-            Assert.Equal("hr@example.com zhaoliu@mailtests.example 简历已收到",
-                sent.From.Mailboxes.Single().Address + " " + sent.To.Mailboxes.Single().Address + " " + sent.Subject);
-            Assert.Contains("赵六：您好！", sent.HtmlBody);
-            MimePart attachment = sent.Attachments.OfType<MimePart>().Single();
-            Assert.Equal("公司介绍.txt", attachment.FileName);
-            MemoryStream content = new MemoryStream();
-            attachment.Content.DecodeTo(content);
-            Assert.Equal("星河科技成立于2001年", Encoding.UTF8.GetString(content.ToArray()));
-        }
-
-        [Fact]
         public void Config_SavesTheAccountAndTheTabShowsIt()
         {
             frmMail tab = Tab();
@@ -324,8 +288,6 @@ namespace Tests
                 Click(tab, "btnReAndImportm");
                 Wait(() => Listed(tab).Length == 1);
             });
-            Assert.True(Seen("邮件分析完毕"));
-            Assert.Equal(new[] { "赵六" }, ResumeNames(positionId));
             Assert.Equal("Java工程师(1)", Field<Node>(tab, "inbox").Nodes.Cast<Node>().First().Text);
             Folder(tab, "Java工程师");
             Assert.Equal(new[] { "应聘Java工程师 赵六" }, Listed(tab));

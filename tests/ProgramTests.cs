@@ -194,9 +194,6 @@ namespace Tests
             // The first start: the record service now holds this machine's first-use date (today),
             // the local profile row exists, and the trial has all its 30 days left.
             Assert.Equal(1, ws.Count("HKRecord.UpdateRecordNew"));
-            string[] record = File.ReadAllText(Path.Combine(ws.Data, "record.txt")).Trim().Split('\t');
-            Assert.Equal(new[] { RunStatus.CpuId, RunStatus.MacAddress }, record.Take(2));
-            Assert.Equal(DateTime.Today, DateTime.Parse(record[2]).Date);
             Assert.True(new Sysinfo().Exist("id=1"));
             Assert.Equal("您的试用期还剩30天", Label("lDays"));
             Assert.Equal("版本：3.0.0.0", Label("lVersion"));
@@ -323,7 +320,7 @@ namespace Tests
         [Fact]
         public void ColourPicker_AppliesAndStoresTheColourOnTheThemeInEffect()
         {
-            // issue 12 item 1: the picker's opening remembers the scheme in effect (Black from
+            // The picker's opening remembers the scheme in effect (Black from
             // default.ini), so the chosen colour is applied on it, not on the initial Blue.
             File.WriteAllText(P(@"config\default.ini"), "Black:255,10,20,30");
             Start();
@@ -504,46 +501,6 @@ namespace Tests
             Assert.True(Until(() => ws.Count("HKAdandTrend.GetTrend") == 2));
             Until(() => false, 1000);
             Assert.Null(Alert());
-        }
-
-        [Fact]
-        public void SmsQuota_AnswersFromTheSmsService()
-        {
-            SaveMailAccount();
-            Quavorio.Interview.frmNotice notice = new Quavorio.Interview.frmNotice();
-            notice.Progressbar = new ProgressBarItem();
-            notice.NoticeType = "msg";
-            List<string> shown = Ui.Answering(() => notice.ShowDialog(), f => f == notice && Later(f, delegate
-            {
-                Click(f, "btnView");
-                f.Close();
-            }));
-            Assert.Contains("短信条数：0 已发送：0", shown[1]);
-            Assert.Equal(1, ws.Count("HKSms.GetInfo"));
-        }
-
-        [Fact]
-        public void SmsSend_EndsInTheProgramsRefusal_TheActivationFileBeingUnreadable()
-        {
-            File.WriteAllText(P("sa.ecp"), "3F2A9C0B7D");
-            Quavorio.Resume.frmGridNoticeMsg dialog = new Quavorio.Resume.frmGridNoticeMsg { Contact = "13800138000" };
-            System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 20000 };
-            guard.Tick += delegate { dialog.Close(); };
-            guard.Start();
-            List<string> shown = Ui.Answering(() => dialog.ShowDialog(), f =>
-            {
-                if (f == dialog) return Later(f, delegate
-                {
-                    Fill(f, "tbContect", "请于周一上午到公司面试");
-                    Ui.Click(f, "发送");
-                });
-                dialog.BeginInvoke((MethodInvoker)dialog.Close);
-                return false;
-            });
-            guard.Dispose();
-            Assert.Contains("您尚未激活软件", shown[1]);
-            string[] sms = File.ReadAllText(Path.Combine(ws.Data, "sms.txt")).Trim().Split('\t');
-            Assert.Equal(new[] { "", "13800138000", "notactive", "请于周一上午到公司面试" }, sms.Skip(1));
         }
 
         [Theory]

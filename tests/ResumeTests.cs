@@ -395,6 +395,24 @@ namespace Tests
         }
 
         [Fact]
+        public void EditDetails_SavedWithTheListsKept()
+        {
+            BasicInfo b = Find(AddResume("张三", java));
+            b.Sex = "男";
+            b.EduLevel = 6;
+            b.Experience = 3;
+            Assert.True(b.Save());
+            Open();
+            Control info = F<Control>("ucResumeInfo1");
+            Ui.Entries(info).First(e => e.Text == "基本信息").PerformClick();
+            Get<TextBox>(info, "tbName").Text = "张三丰";
+            Assert.Equal(new[] { "保存成功" }, Run(() => Ui.ClickItem(info, "btnSave")));
+            b = Find(b.ID);
+            Assert.Equal(new object[] { "张三丰", "男", 6, "本科", 3 }, new object[] { b.Name, b.Sex, b.EduLevel, b.EduLevelText, b.Experience });
+            Assert.Equal(new[] { "张三丰" }, Names());
+        }
+
+        [Fact]
         public void ImportFromExcel_MappedColumnsBecomeResumes()
         {
             OnDesktop("resumes.xls", path => File.Copy(Path.Combine(dir, "data", "resumes.xls"), path));
@@ -613,7 +631,7 @@ namespace Tests
         }
 
         [Fact]
-        public void NoticesByMail_SentAndFlagged()
+        public void NoticesByMail_SentWithTheTemplateAndFlagged()
         {
             BasicInfo b = Find(AddResume("张三", java));
             b.Email = "notice" + DateTime.Now.Ticks + "@example.com";
@@ -622,6 +640,11 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(dir, "mail"));
             Quavorio.Mail.Common.Account.Save(new Quavorio.Mail.Common.MailAccount { Email = "hr@example.com", Smtp = "127.0.0.1" });
             AddCompany();
+            Tamplatefile file = new Tamplatefile();
+            file.Tamplateid = new Tamplate().FindList("interviewsection='收到简历通知'").Single().Id;
+            file.Filename = "公司介绍.txt";
+            file.Filebytes = System.Text.Encoding.UTF8.GetBytes("示例公司成立于2001年");
+            Assert.True(file.Save());
             Open();
             List<string> listed = null;
             List<string> shown = Run(delegate { Click("btnReceiver"); WaitForThread(); }, Fill<frmRNotice>(f =>
@@ -629,7 +652,13 @@ namespace Tests
             Assert.Equal(new[] { "张三" }, listed);
             Assert.Equal("通知发送完毕", shown.Last());
             Assert.True(Find(b.ID).ReceiveNotice);
-            Assert.Single(Directory.GetFiles("/tmp/elsavia-mail/smtp/new").Where(m => File.ReadAllText(m).Contains("X-RcptTo: " + b.Email)));
+            MimeKit.MimeMessage sent = MimeKit.MimeMessage.Load(Directory.GetFiles("/tmp/elsavia-mail/smtp/new").Single(m => File.ReadAllText(m).Contains("X-RcptTo: " + b.Email)));
+            Assert.Equal("hr@example.com 简历已收到", sent.From.Mailboxes.Single().Address + " " + sent.Subject);
+            Assert.Contains("张三：您好！", sent.HtmlBody);
+            MimeKit.MimePart attachment = sent.Attachments.OfType<MimeKit.MimePart>().Single();
+            MemoryStream content = new MemoryStream();
+            attachment.Content.DecodeTo(content);
+            Assert.Equal("公司介绍.txt 示例公司成立于2001年", attachment.FileName + " " + System.Text.Encoding.UTF8.GetString(content.ToArray()));
         }
 
         [Fact]

@@ -130,22 +130,6 @@ namespace WebServices
             string[] lines = HKRecord.Lines(Path.Combine(data, "trend.txt"));
             return lines.Length > 0 ? lines[lines.Length - 1] : "";
         }
-
-        // The stand-in holds no image ad.
-        public string GetImgGuid(string csn)
-        {
-            return "";
-        }
-
-        public byte[] GetImageAd(string csn, string adGuid)
-        {
-            return null;
-        }
-
-        public string GetAdStr(string csn, string adGuid)
-        {
-            return "";
-        }
     }
 
     public class HKSms
@@ -206,7 +190,8 @@ namespace WebServices
             foreach (string line in HKRecord.Lines(Path.Combine(data, "accounts.txt")))
             {
                 string[] parts = line.Split(',');
-                if (parts.Length == 4 && parts[0] == activeCode)
+                // An empty code, which an unactivated copy sends, never matches.
+                if (parts.Length == 4 && parts[0] != "" && parts[0] == activeCode)
                     return parts;
             }
             return null;

@@ -20,16 +20,9 @@ namespace Microsoft.Office.Interop.Word
             return Keep(new Document(this, file, DocumentText.Read(file)));
         }
 
-        /// <summary>
-        /// Creates a new document from the file Template (its text becomes the new document's),
-        /// or an empty one when Template is Missing.
-        /// </summary>
+        /// <summary>Creates a new document from the file Template (its text becomes the new document's).</summary>
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
         {
-            if (Template == null || Template == Missing.Value)
-            {
-                return Keep(new Document(this, "", "\r"));
-            }
             string file = (string)Template;
             return Keep(new Document(this, file, DocumentText.Read(file)));
         }

@@ -64,15 +64,7 @@ namespace DevComponents.DotNetBar
         public bool Enabled
         {
             get { return enabled; }
-            set
-            {
-                if (enabled == value)
-                    return;
-                enabled = value;
-                Refresh();
-                if (EnabledChanged != null)
-                    EnabledChanged(this, EventArgs.Empty);
-            }
+            set { enabled = value; Refresh(); }
         }
 
         public int Width
@@ -92,7 +84,6 @@ namespace DevComponents.DotNetBar
         }
 
         public event EventHandler Click;
-        public event EventHandler EnabledChanged;
 
         // The item whose SubItems hold this one, if any.
         internal BaseItem Parent

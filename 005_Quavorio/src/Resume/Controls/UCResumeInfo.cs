@@ -171,17 +171,17 @@ namespace Quavorio.Resume.Controls
             tbNo.Text = model.No;
             tbName.Text = model.Name;
             // Sex is stored as text and shown by its code. EduLevel and Experience are stored as
-            // numbers and matched as numbers against the list values.
+            // numbers and matched as strings against the list values.
             cbSex.SelectedValue = CommonLibrary.CommonData.CommonData.GetSexCode(model.Sex);
             tbBirthday.Value = model.Birthday;
             tbIdentity.Text = model.Identity;
-            cbEdulevel.SelectedValue = model.EduLevel;
+            cbEdulevel.SelectedValue = model.EduLevel.ToString();
             tbHukou.Text = model.Hukou;
             tbCity.Text = model.AddressText;
             tbPost.Text = model.Post;
             tbEmail.Text = model.Email;
             tbMobile.Text = model.MobilePhone;
-            cbWorkExe.SelectedValue = model.Experience;
+            cbWorkExe.SelectedValue = model.Experience.ToString();
             tbremark.Text = model.Remark;
             
         }
