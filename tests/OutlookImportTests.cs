@@ -102,6 +102,10 @@ namespace Tests
                     grid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["subject"].Value, r.Cells["chk"].Value, r.Cells["position"].Value }));
                 ToolStrip bar = frm.Controls.OfType<ToolStrip>().Single();
                 bar.Items.Cast<ToolStripItem>().Single(i => i.Text == "全选").PerformClick();
+                // The matched mail's drop-down opened and left unchanged keeps its position.
+                grid.CurrentCell = grid.Rows[1].Cells["position"];
+                grid.BeginEdit(true);
+                Assert.Equal("Java工程师", grid.EditingControl.Text);
                 // The unmatched mail's position picked in its row's drop-down.
                 grid.CurrentCell = grid.Rows[0].Cells["position"];
                 grid.BeginEdit(true);

@@ -75,6 +75,15 @@ namespace DevComponents.DotNetBar.Controls
                     ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
             }
 
+            // Mono binds the editing box to the list without selecting the cell's own entry, so the box
+            // would open on, and when left commit, the list's last pick: select the cell's entry, or none.
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                ComboBox box = (ComboBox)DataGridView.EditingControl;
+                box.SelectedIndex = box.FindStringExact(initialFormattedValue as string);
+            }
+
             // The member to of the entry whose member from equals key; null when no entry has it.
             private object Lookup(string from, object key, string to)
             {
