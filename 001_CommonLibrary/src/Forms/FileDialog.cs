@@ -185,7 +185,15 @@ namespace CommonLibrary.Forms
         }
         private void LoadDirectories(DirectoryInfo directoryInfo)
         {
-            DirectoryInfo[] directoryInfos = directoryInfo.GetDirectories();
+            DirectoryInfo[] directoryInfos;
+            try
+            {
+                directoryInfos = directoryInfo.GetDirectories();
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
 
             foreach (DirectoryInfo item in directoryInfos)
             {
