@@ -384,18 +384,18 @@ namespace CommonLibrary.Import
             }
             catch//采用模板格式失败后，调用程序预设的匹配模版采取简单暴力匹配的方式进行简历分析
             {
-                // validItem holds whatever was counted before the exception. content here is the
-                // text left after any groups already trimmed off, not oriContent.
+                // validItem holds whatever was counted before the exception. The extractors run on
+                // oriContent, the untouched original text.
                 if (validItem < 3)//如果获取的有效数据小于3个用简单匹配算法继续尝试分析
                 {
-                    string name = G_Name.Get(content);
-                    string sex = G_Sex.Get(content);
-                    string birthday = G_Birthday.Get(content);
-                    string experience = G_Experience.Get(content);
-                    string email = G_Email.Get(content);
-                    string identity = G_Identity.Get(content);
-                    string mobilephone = G_Mobilephone.Get(content);
-                    string edulevel = G_Edulevel.Get(content);
+                    string name = G_Name.Get(oriContent);
+                    string sex = G_Sex.Get(oriContent);
+                    string birthday = G_Birthday.Get(oriContent);
+                    string experience = G_Experience.Get(oriContent);
+                    string email = G_Email.Get(oriContent);
+                    string identity = G_Identity.Get(oriContent);
+                    string mobilephone = G_Mobilephone.Get(oriContent);
+                    string edulevel = G_Edulevel.Get(oriContent);
                     //判断获取的信息有效内容有多少
                     int validItem1 = 0;//空的简历信息条目
                     string[] value = new string[8];
@@ -419,7 +419,7 @@ namespace CommonLibrary.Import
                     // no save and a return of 0, so at least 6 must be present.
                     if (validItem1 >= 3) return 0;//3个及以上的空数据说明是完全失败的库
                     bi["name"] = name;
-                    bi["sex"] = AnalyzeValue(G_Sex.Get(content), "sex");
+                    bi["sex"] = AnalyzeValue(G_Sex.Get(oriContent), "sex");
                     bi["birthday"] = AnalyzeValue(birthday, "birthday");
                     string strExperience = AnalyzeValue(experience, "experience");
                     bi["experience"] = strExperience;
@@ -641,18 +641,18 @@ namespace CommonLibrary.Import
                             break;
                     }
                 }
-                // The fallback also fills only blank fields, and it runs on content after the
-                // group trimming.
+                // The fallback also fills only blank fields, and it runs on the untouched
+                // original text.
                 if (validItem < 3)//如果获取的有效数据小于3个用简单匹配算法继续尝试分析
                 {
-                    string name = G_Name.Get(content);
-                    string sex = AnalyzeValue(G_Sex.Get(content), "sex");
-                    string birthday = AnalyzeValue(G_Birthday.Get(content), "birthday");
-                    string experience = AnalyzeValue(G_Experience.Get(content), "experience");
-                    string email = G_Email.Get(content);
-                    string identity = G_Identity.Get(content);
-                    string mobilephone = G_Mobilephone.Get(content);
-                    string edulevel = AnalyzeValue(G_Edulevel.Get(content), "edulevel");
+                    string name = G_Name.Get(oriContent);
+                    string sex = AnalyzeValue(G_Sex.Get(oriContent), "sex");
+                    string birthday = AnalyzeValue(G_Birthday.Get(oriContent), "birthday");
+                    string experience = AnalyzeValue(G_Experience.Get(oriContent), "experience");
+                    string email = G_Email.Get(oriContent);
+                    string identity = G_Identity.Get(oriContent);
+                    string mobilephone = G_Mobilephone.Get(oriContent);
+                    string edulevel = AnalyzeValue(G_Edulevel.Get(oriContent), "edulevel");
                     //进行参照数据是否为空的简历填充
                     if (bi["name"].ToString() == "") bi["name"] = name;
                     if (bi["sex"].ToString() == "") bi["sex"] = sex;
@@ -696,14 +696,14 @@ namespace CommonLibrary.Import
             {
                 if (validItem < 3)//如果获取的有效数据小于3个用简单匹配算法继续尝试分析
                 {
-                    string name = G_Name.Get(content);
-                    string sex = AnalyzeValue(G_Sex.Get(content), "sex");
-                    string birthday = AnalyzeValue(G_Birthday.Get(content), "birthday");
-                    string experience = AnalyzeValue(G_Experience.Get(content), "experience");
-                    string email = G_Email.Get(content);
-                    string identity = G_Identity.Get(content);
-                    string mobilephone = G_Mobilephone.Get(content);
-                    string edulevel = AnalyzeValue(G_Edulevel.Get(content), "edulevel");
+                    string name = G_Name.Get(oriContent);
+                    string sex = AnalyzeValue(G_Sex.Get(oriContent), "sex");
+                    string birthday = AnalyzeValue(G_Birthday.Get(oriContent), "birthday");
+                    string experience = AnalyzeValue(G_Experience.Get(oriContent), "experience");
+                    string email = G_Email.Get(oriContent);
+                    string identity = G_Identity.Get(oriContent);
+                    string mobilephone = G_Mobilephone.Get(oriContent);
+                    string edulevel = AnalyzeValue(G_Edulevel.Get(oriContent), "edulevel");
                     //进行参照数据是否为空的简历填充
                     if (bi["name"].ToString() == "") bi["name"] = name;
                     if (bi["sex"].ToString() == "") bi["sex"] = sex;
@@ -788,20 +788,26 @@ namespace CommonLibrary.Import
         private static string GetDocText(string fileName)
         {
             // Starts a Word instance for each call and quits it before returning. If Open or Text
-            // throws, Close and Quit are skipped.
+            // throws, Close is skipped but Word still quits.
             Microsoft.Office.Interop.Word.ApplicationClass word = new Microsoft.Office.Interop.Word.ApplicationClass();
             object strPath = fileName;
             object oMissing = System.Reflection.Missing.Value;
-            Microsoft.Office.Interop.Word.Document document =
-                word.Documents.Open(ref strPath,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,
-                ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,
-                ref oMissing,ref oMissing);
-            string strText = document.Content.Text.Replace("\u0007", "").Replace("\r\r", "\r");
-            strText = strText.Replace("\r", "");
-            //文档个关闭
-            document.Close(ref oMissing,ref oMissing,ref oMissing);
-            word.Quit(ref oMissing,ref oMissing,ref oMissing);
-            return strText;
+            try
+            {
+                Microsoft.Office.Interop.Word.Document document =
+                    word.Documents.Open(ref strPath,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,
+                    ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,ref oMissing,
+                    ref oMissing,ref oMissing);
+                string strText = document.Content.Text.Replace("\u0007", "").Replace("\r\r", "\r");
+                strText = strText.Replace("\r", "");
+                //文档个关闭
+                document.Close(ref oMissing,ref oMissing,ref oMissing);
+                return strText;
+            }
+            finally
+            {
+                word.Quit(ref oMissing,ref oMissing,ref oMissing);
+            }
         }
         /// <summary>
         /// 指定一个字符串，判断该字符串中是否是英文简历
