@@ -262,7 +262,7 @@ namespace Quavorio.Model
 
         public List<VBasicInfoList> FindList1(string sqlWhere)
         {
-            string sql = @"select vbasicinfolist.* from vbasicinfolist" + sqlWhere;
+            string sql = @"select vbasicinfolist.* from vbasicinfolist " + sqlWhere;
             DataTable dt = FindTableInternal(sql, null);
             var list = new List<IBaseModel>();
             foreach (DataRow dr in dt.Rows)
