@@ -167,7 +167,14 @@ namespace Quavorio.Framework.Database
             {
                 this.internalConnection = false;
                 connection = value;
-                baseProvider.Connection = connection;
+                if (baseProvider == null)
+                {
+                    baseProvider = new BaseProvider(connection, transaction);
+                }
+                else
+                {
+                    baseProvider.Connection = connection;
+                }
             }
         }
         public DbTransaction Transaction
@@ -334,13 +341,14 @@ namespace Quavorio.Framework.Database
                     this.CreateConnection();
                     string sql = sqlProvider.CreateDeleteSql(this, sqlWhere);
                     baseProvider.ExecuteSql(sql);
-                    this.AfterUpdate();
+                    this.AfterDelete();
                     this.CommitTransaction();
                     lastOperate = DataBaseOperate.Delete;
                 }
                 catch
                 {
                     this.RollbackTransaction();
+                    return false;
                 }
                 return true;
             }
@@ -371,6 +379,7 @@ namespace Quavorio.Framework.Database
                     catch 
                     {
                         this.RollbackTransaction();
+                        return false;
                     }
                     return true;
                 }
@@ -399,6 +408,7 @@ namespace Quavorio.Framework.Database
                 catch
                 {
                     this.RollbackTransaction();
+                    return false;
                 }
                 return true;
             }
@@ -515,16 +525,12 @@ namespace Quavorio.Framework.Database
         /// <returns>返回T-SQL查询读取的表</returns>
         public virtual DataTable FindTableInternal(string sql, DbTransaction transaction, params DbParameter[] parameters)
         {
-            try
-            {
-                this.CreateConnection();
-                DbDataAdapter adapter = CreateDataAdapter();
+            this.CreateConnection();
+            DbDataAdapter adapter = CreateDataAdapter();
 
-                DataTable dt = baseProvider.Query(sql, adapter, transaction,parameters);
-                lastOperate = DataBaseOperate.Search;
-                return dt;
-            }
-            catch { return null; }
+            DataTable dt = baseProvider.Query(sql, adapter, transaction,parameters);
+            lastOperate = DataBaseOperate.Search;
+            return dt;
             //注意本函数在使用过程中不能关闭，ADO.NET每次都会新建一个SelectCommand实例，
             //注意本函数只能在使用一次后关闭连接
         }
