@@ -94,6 +94,10 @@ namespace Quavorio.Framework.Database
         public object ExecuteScalarSql(string sql, params DbParameter[] parameters)
         {
             DbCommand command = connection.CreateCommand();
+            if (transaction != null)
+            {
+                command.Transaction = transaction;
+            }
             if (parameters != null)
             {
                 command.Parameters.AddRange(parameters);
