@@ -78,7 +78,12 @@ namespace Quavorio.Framework.Database
                 string colName = "dgvc" + model.TableName + "_" + key;
                 grid.Rows[i].Cells[colName].Value = model[key];
             }
-            return grid.Rows[i];
+            DataGridViewRow result = (DataGridViewRow)grid.Rows[i].Clone();
+            for (int c = 0; c < result.Cells.Count; c++)
+            {
+                result.Cells[c].Value = grid.Rows[i].Cells[c].Value;
+            }
+            return result;
         }
         #endregion
 
