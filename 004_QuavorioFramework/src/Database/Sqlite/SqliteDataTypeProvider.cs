@@ -89,7 +89,7 @@ namespace Quavorio.Framework.Database.Sqlite
 
                 case "double":
                     return "real";
-                case "float":
+                case "single":
                     return "real";
                 case "int64":
                     return "integer";
@@ -171,7 +171,7 @@ namespace Quavorio.Framework.Database.Sqlite
                     return "\"\"";
 
                 case "text":
-                    return "'\"";
+                    return "\"\"";
 
                 case "bit":
                     return "false";
