@@ -68,7 +68,14 @@ namespace Quavorio.Framework.Database.Sqlite
                 conn.ConnectionString = DBEnvironment.ConnectionString;
                 conn.Open();
             }
-            catch { }
+            catch
+            {
+                if (conn != null)
+                {
+                    conn.Dispose();
+                }
+                throw;
+            }
             
             return conn;
         }
