@@ -102,7 +102,7 @@ namespace Quavorio.Framework.Outlook
             if (mainFolder.DefaultItemType == OlItemType.olMailItem)
             {
                 List<OutlookMailItem> mailList = new List<OutlookMailItem>();
-                foreach (MailItem mItem in mainFolder.Items)
+                foreach (object mItem in mainFolder.Items)
                 {
                     try
                     {
@@ -121,8 +121,9 @@ namespace Quavorio.Framework.Outlook
                                 //只保存后缀为"htm"，"html"，"doc"附件
                                 if (CheckAttachmentType(att.FileName))
                                 {
-                                    string attPath = Path.GetTempPath() + "\\Quavorio";
+                                    string attPath = Path.GetTempPath() + "\\Quavorio\\" + Guid.NewGuid().ToString("N");
                                     string attFileName = Path.GetFileName(att.FileName);
+                                    Directory.CreateDirectory(attPath);
 
                                     att.SaveAsFile(attPath + "\\" + attFileName);
                                     attPaths.Add(attPath + "\\" + attFileName);
@@ -170,7 +171,7 @@ namespace Quavorio.Framework.Outlook
                     if (subFolder.DefaultItemType == OlItemType.olMailItem)
                     {
                         List<OutlookMailItem> mailList = new List<OutlookMailItem>();
-                        foreach (MailItem mItem in subFolder.Items)
+                        foreach (object mItem in subFolder.Items)
                         {
                             try
                             {
@@ -189,8 +190,9 @@ namespace Quavorio.Framework.Outlook
                                         //只保存后缀为"htm"，"html"，"doc"附件
                                         if (CheckAttachmentType(att.FileName))
                                         {
-                                            string attPath = Path.GetTempPath() + "\\Quavorio";
+                                            string attPath = Path.GetTempPath() + "\\Quavorio\\" + Guid.NewGuid().ToString("N");
                                             string attFileName = Path.GetFileName(att.FileName);
+                                            Directory.CreateDirectory(attPath);
 
                                             att.SaveAsFile(attPath + "\\" + attFileName);
                                             attPaths.Add(attPath + "\\" + attFileName);
