@@ -650,7 +650,7 @@ namespace Quavorio.Interview
             catch (Exception)
             {
                 // Any failure in mail, SMS or the status update marks the work as cancelled. The
-                // completed handler then leaves the form open.
+                // completed handler then says so and leaves the form open.
                 e.Cancel = true;
                 
             }
@@ -658,18 +658,19 @@ namespace Quavorio.Interview
 
         /// <summary>
         /// The form closes only when the work finished with no error and was not cancelled.
-        /// Otherwise it stays open so the user can retry.
+        /// Otherwise the user is told and it stays open for a retry.
         /// </summary>
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
-
+                DevComponents.DotNetBar.MessageBoxEx.Show("通知发送失败：" + e.Error.Message);
             }
             else
             {
                 if (e.Cancelled)
                 {
+                    DevComponents.DotNetBar.MessageBoxEx.Show("通知发送失败");
                     return ;
                 }
                 this.Close();
