@@ -528,6 +528,8 @@ namespace Quavorio.Interview
         {
             progressbar.Maximum = ListNotice.Count;
             int i = 1;
+            int failed = 0;
+            string lastError = "";
             foreach (NoticeInfo n in ListNotice)
             {
                 progressbar.Value = i;
@@ -542,10 +544,16 @@ namespace Quavorio.Interview
                     // exception; a failed recipient is skipped and the loop goes on.
                     UpdateInterview(n.Id);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    failed++;
+                    lastError = ex.Message;
                 }
                 i++;
+            }
+            if (failed > 0)
+            {
+                MessageBoxEx.Show("有" + failed.ToString() + "封通知邮件发送失败：" + lastError);
             }
             
         }
@@ -609,6 +617,8 @@ namespace Quavorio.Interview
                 sc.Url = "http://sms.example/webservices/HKSms.asmx";
                 sc.Timeout = 10000;
                 progressbar.Maximum = ListNotice.Count;
+                int failed = 0;
+                string lastError = "";
                 int i = 1;
                
                 foreach (NoticeInfo n in ListNotice)
@@ -654,10 +664,16 @@ namespace Quavorio.Interview
                         {
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        failed++;
+                        lastError = ex.Message;
                     }
                     i++;
+                }
+                if (failed > 0)
+                {
+                    MessageBoxEx.Show("有" + failed.ToString() + "条通知短信发送失败：" + lastError);
                 }
             }
             catch
