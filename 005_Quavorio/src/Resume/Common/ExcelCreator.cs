@@ -144,13 +144,13 @@ namespace Quavorio.Resume.Common
             string[] ss = GetProperty(oldStr);
             foreach (string s in ss)
             {
-                // These three fields are formatted as dates; a DBNull or non-date value in them
-                // makes Convert throw.
+                // These three fields are formatted as dates; an empty value in them is left blank,
+                // and a non-date value makes Convert throw.
                 if (s == "birthday" || 
                     s == "jobtime" || 
                     s == "workintime")
                 {
-                    oldStr = oldStr.Replace("<!--[%" + s + "%]-->", Convert.ToDateTime(row[s]).ToString("yyyy年MM月dd日"));
+                    oldStr = oldStr.Replace("<!--[%" + s + "%]-->", (row[s] == DBNull.Value || row[s].ToString() == "") ? "" : Convert.ToDateTime(row[s]).ToString("yyyy年MM月dd日"));
                 }
                 else
                 {
