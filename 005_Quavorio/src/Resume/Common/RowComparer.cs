@@ -42,14 +42,14 @@ namespace Quavorio.Resume.Common
             // Try to sort based on the cells in the current column.
             object o1 = DataGridViewRow1.Cells[ColumnName].Value;
             object o2 = DataGridViewRow2.Cells[ColumnName].Value;
-            // A null on either side counts as equal to anything.
+            // A null sorts before any value; two nulls count as equal.
             if (o1 != null && o2 == null)
             {
-                result = 0;
+                result = 1;
             }
             else if (o1 == null && o2 != null)
             {
-                result = 0;
+                result = -1;
             }
             else if (o1 == null && o2 == null)
             {
