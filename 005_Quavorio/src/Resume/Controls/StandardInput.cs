@@ -41,6 +41,8 @@ namespace Quavorio.Resume.Controls
             {
                 this.valueChanged = false;
             }
+
+            base.OnTextChanged(e);
         }
 
         /// <summary>
