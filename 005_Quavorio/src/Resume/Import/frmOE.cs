@@ -320,16 +320,19 @@ namespace Quavorio.Resume.Import
         /// </summary>
         void dataGridViewX1_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            DataGridViewComboBoxCell cel = dataGridViewX1.Rows[e.RowIndex].Cells["position"] as DataGridViewComboBoxCell;
-            Position p = new Position();
-            p.ID = 0;
-            p.PositionName = "请选择";
-            List<Position> list = p.FindList("1=1 order by id desc");
-            list.Insert(0, p);
-            cel.DataSource = list;
-            cel.DisplayMember = "positionName";
-            cel.ValueMember = "id";
-            cel.Value = 0;
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
+            {
+                DataGridViewComboBoxCell cel = dataGridViewX1.Rows[i].Cells["position"] as DataGridViewComboBoxCell;
+                Position p = new Position();
+                p.ID = 0;
+                p.PositionName = "请选择";
+                List<Position> list = p.FindList("1=1 order by id desc");
+                list.Insert(0, p);
+                cel.DataSource = list;
+                cel.DisplayMember = "positionName";
+                cel.ValueMember = "id";
+                cel.Value = 0;
+            }
         }
 
         private void FoldersTree_AfterNodeSelect(object sender, DevComponents.AdvTree.AdvTreeNodeEventArgs e)
@@ -518,17 +521,19 @@ namespace Quavorio.Resume.Import
         {
             List<string> attch = new List<string>();
             int attHandle;
-            // Files are written into this shared temp directory under the attachment's own file
-            // name. The path list keeps the attachment order.
+            // Files are written into a new subdirectory of this shared temp directory under the
+            // attachment's own file name. The path list keeps the attachment order.
             string tmpDir = Path.GetTempPath()+"Quavorio";
             Directory.CreateDirectory(tmpDir);
             attHandle = message.GetFirstAttachment();
             while (attHandle != 0)
             {
                 string attName = Path.GetFileName(message.GetFilename(attHandle));
-                message.SaveBodyToFile(attHandle, tmpDir + "\\" + attName, 0);
+                string attDir = tmpDir + "\\" + Guid.NewGuid().ToString("N");
+                Directory.CreateDirectory(attDir);
+                message.SaveBodyToFile(attHandle, attDir + "\\" + attName, 0);
                 attHandle = message.GetNextAttachment();
-                attch.Add(tmpDir + @"\" + attName);
+                attch.Add(attDir + @"\" + attName);
             }
             mail.AttachmentPath = attch;
         }
