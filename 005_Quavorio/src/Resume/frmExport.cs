@@ -187,9 +187,14 @@ namespace Quavorio.Resume
 
         private void MoveUp(Node node, AdvTree tree)
         {
-            // This expects a previous node to exist. SetStatus disables btnUpCvs when the
+            // Nothing moves when there is no previous node. SetStatus disables btnUpCvs when the
             // selection is at index 0.
             Node pnode = node.PrevNode;
+            if (pnode == null)
+            {
+                SetStatus(node, tree);
+                return;
+            }
             int nodeindex = node.Index;
             int pnodeindex = pnode.Index;
             tree.Nodes.Remove(node); tree.Nodes.Remove(pnode);
@@ -203,9 +208,14 @@ namespace Quavorio.Resume
         }
         private void MoveDown(Node node, AdvTree tree)
         {
-            // This expects a next node to exist. SetStatus disables btnDownCvs when the selection
-            // is the last node.
+            // Nothing moves when there is no next node. SetStatus disables btnDownCvs when the
+            // selection is the last node.
             Node nnode = node.NextNode;
+            if (nnode == null)
+            {
+                SetStatus(node, tree);
+                return;
+            }
             int nodeindex = node.Index;
             int nnodeindex = nnode.Index;
             tree.Nodes.Remove(node); tree.Nodes.Remove(nnode);
