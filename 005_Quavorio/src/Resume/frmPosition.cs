@@ -177,13 +177,18 @@ namespace Quavorio.Resume
             p.Release = false;
             try
             {
-                p.Save();
+                if (!p.Save())
+                {
+                    DevComponents.DotNetBar.MessageBoxEx.Show("保存失败");
+                    return;
+                }
                 DevComponents.DotNetBar.MessageBoxEx.Show("保存成功！");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                DevComponents.DotNetBar.MessageBoxEx.Show("保存失败：" + ex.Message);
                 return;
             }
         }
