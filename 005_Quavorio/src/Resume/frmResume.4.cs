@@ -251,8 +251,8 @@ namespace Quavorio.Resume
             }
             frmValue fvalue = new frmValue();
             fvalue.OnUpdateRecord += new frmValue.UpdateRecordHandler(frmvalue_OnUpdateRecord);
-            // The id comes from CurrentRow. The checks above ensure exactly one row is selected.
-            fvalue.ResumeId = Convert.ToInt32(dataGridViewX1.CurrentRow.Cells["id"].Value);
+            // The id comes from the single selected row. The checks above ensure exactly one row is selected.
+            fvalue.ResumeId = Convert.ToInt32(dataGridViewX1.SelectedRows[0].Cells["id"].Value);
             fvalue.ShowDialog();
 
         }
