@@ -100,15 +100,15 @@ namespace Quavorio.Resume
                 {
                     i++;
                 }
-                // Stepping past either end shows a notice and clamps the index, but does not move
-                // the current cell or reload the detail view. Only a step inside the range changes
-                // the shown application.
+                // Stepping past either end, or onto a padding row with no data, shows a notice and
+                // clamps the index, but does not move the current cell or reload the detail view.
+                // Only a step inside the range changes the shown application.
                 if (i == -1)
                 {
                     MessageBoxEx.Show("已转到第一条数据");
                     i = 0;
                 }
-                else if (i == dataGridViewX1.Rows.Count)
+                else if (i == dataGridViewX1.Rows.Count || dataGridViewX1.Rows[i].Cells["id"].Value == null)
                 {
                     MessageBoxEx.Show("已转到最后一条数据");
                     i = dataGridViewX1.Rows.Count - 1;
