@@ -169,7 +169,7 @@ namespace Quavorio.Resume
             }
             else
             {
-                where += "cast(strftime('%Y',birthday) as integer) between " + (DateTime.Now.AddYears(-ageMax)).Year + " and " + (DateTime.Now.AddYears(-ageMin)).Year + " AND ";
+                where += "cast(strftime('%Y',birthday) as integer) " + (ageMax == 0 ? "<= " : "between " + (DateTime.Now.AddYears(-ageMax)).Year + " and ") + (DateTime.Now.AddYears(-ageMin)).Year + " AND ";
             }
             resumeSearchCondition.Agemin = tbAgeMin.Text;
             resumeSearchCondition.Agemax = tbAgeMax.Text;
@@ -182,7 +182,7 @@ namespace Quavorio.Resume
             }
             else
             {
-                where += "eduLevel between " + eduMin + " and " + eduMax + " AND ";
+                where += "eduLevel " + (eduMax == 0 ? ">= " + eduMin : "between " + eduMin + " and " + eduMax) + " AND ";
             }
             resumeSearchCondition.Edumin = eduMin;
             resumeSearchCondition.Edumax = eduMax;
@@ -194,7 +194,7 @@ namespace Quavorio.Resume
             }
             else
             {
-                where += "experience between " + exeMin + " and " + exeMax + " AND ";
+                where += "experience " + (exeMax == -1 ? ">= " + exeMin : "between " + exeMin + " and " + exeMax) + " AND ";
             }
             resumeSearchCondition.Exemin = exeMin;
             resumeSearchCondition.Exemax = exeMax;
@@ -237,7 +237,7 @@ namespace Quavorio.Resume
             }
             if (strBodyValue != "")
             {
-                sqlBody = sqlBody + strBodyValue + " and ";
+                sqlBody = sqlBody + strBodyValue + (where != "" ? " and " : "");
             }
             // With interview notes given, the result is a left join followed by "where" and the
             // conditions. Without notes it is only the bare condition.
