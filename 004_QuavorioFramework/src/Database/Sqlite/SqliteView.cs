@@ -51,7 +51,11 @@ namespace Quavorio.Framework.Database.Sqlite
                 conn.ConnectionString = DBEnvironment.ConnectionString;
                 conn.Open();
             }
-            catch { }
+            catch
+            {
+                conn.Dispose();
+                throw;
+            }
             return conn;
         }
         /// <summary>
