@@ -137,14 +137,15 @@ namespace Quavorio.Interview
                 {
                     index++;
                 }
-                // At either end the selection is left where it is. The index is only clamped after
-                // the message, and the detail panel is not reloaded.
+                // At either end, or on a padding row with no data, the selection is left where it
+                // is. The index is only clamped after the message, and the detail panel is not
+                // reloaded.
                 if (index == -1)
                 {
                     MessageBoxEx.Show("已转到第一条数据");
                     index = 0;
                 }
-                else if (index == dataGridViewX1.Rows.Count)
+                else if (index == dataGridViewX1.Rows.Count || dataGridViewX1.Rows[index].Cells["id"].Value == null)
                 {
                     MessageBoxEx.Show("已转到最后一条数据");
                     index = dataGridViewX1.Rows.Count - 1;
