@@ -1300,9 +1300,8 @@ namespace Quavorio.Interview
             }
             else
             {
-                // Edit uses CurrentRow, which, after the single-selection check, is expected to be
-                // the selected row.
-                int iid = Convert.ToInt32(this.dataGridViewX1.CurrentRow.Cells["id"].Value);
+                // Edit uses the single selected row.
+                int iid = Convert.ToInt32(this.dataGridViewX1.SelectedRows[0].Cells["id"].Value);
                 frmNewInterview fni = new frmNewInterview();
                 fni.OnRefreshForm += new frmNewInterview.RefreshForm(interview_OnRefreshForm);
                 fni.InterviewId = iid;
@@ -1388,8 +1387,8 @@ namespace Quavorio.Interview
             {
                 frmNewInterview fni = new frmNewInterview();
                 fni.OnRefreshForm += new frmNewInterview.RefreshForm(i_OnRefreshForm);
-                fni.ResumeId = Convert.ToInt32(this.dataGridViewX1.CurrentRow.Cells["resumeid"].Value);
-                fni.PositionId = Convert.ToInt32(this.dataGridViewX1.CurrentRow.Cells["positionid"].Value);
+                fni.ResumeId = Convert.ToInt32(this.dataGridViewX1.SelectedRows[0].Cells["resumeid"].Value);
+                fni.PositionId = Convert.ToInt32(this.dataGridViewX1.SelectedRows[0].Cells["positionid"].Value);
                 fni.ShowDialog();                
             }
         }
@@ -1423,7 +1422,7 @@ namespace Quavorio.Interview
             {
                 frmValue fv = new frmValue();
                 fv.OnUpdateRecord += new frmValue.UpdateRecordHandler(frmvalue_OnUpdateRecord);
-                fv.ResumeId = Convert.ToInt32(this.dataGridViewX1.CurrentRow.Cells["resumeid"].Value);
+                fv.ResumeId = Convert.ToInt32(this.dataGridViewX1.SelectedRows[0].Cells["resumeid"].Value);
                 fv.ShowDialog();
             }
         }

@@ -630,8 +630,7 @@ namespace Quavorio.Resume
             dataGridViewX1.EndEdit();
             GetSelectedRows();
 
-            // Scheduling an interview needs exactly one selected resume, which must also be the
-            // current row.
+            // Scheduling an interview needs exactly one selected resume.
             if (dataGridViewX1.SelectedRows.Count == 0)
             {
                 MessageBoxEx.Show("请选择需要操作的简历");
@@ -646,8 +645,8 @@ namespace Quavorio.Resume
                 {
                     Quavorio.Interview.frmNewInterview frm = new Quavorio.Interview.frmNewInterview();
                     frm.OnRefreshForm += new Quavorio.Interview.frmNewInterview.RefreshForm(interview_OnRefreshForm);
-                    frm.ResumeId = Convert.ToInt32(dataGridViewX1.CurrentRow.Cells["id"].Value);
-                    frm.PositionId = Convert.ToInt32(dataGridViewX1.CurrentRow.Cells["positionid"].Value);
+                    frm.ResumeId = Convert.ToInt32(dataGridViewX1.SelectedRows[0].Cells["id"].Value);
+                    frm.PositionId = Convert.ToInt32(dataGridViewX1.SelectedRows[0].Cells["positionid"].Value);
                     frm.ShowDialog();
                 }
             }
@@ -655,9 +654,9 @@ namespace Quavorio.Resume
 
         private void interview_OnRefreshForm(string interviewtype)
         {
-            // The current row is read again here, because the dialog callback arrives after the
+            // The selected row is read again here, because the dialog callback arrives after the
             // dialog closes.
-            int resumeid = Convert.ToInt32(dataGridViewX1.CurrentRow.Cells["id"].Value);
+            int resumeid = Convert.ToInt32(dataGridViewX1.SelectedRows[0].Cells["id"].Value);
             UpdateResume(resumeid, "status", "已安排面试");
             ReBindCurrentPageData();
             SetPositionResumeCount();
