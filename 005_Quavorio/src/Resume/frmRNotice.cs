@@ -103,6 +103,8 @@ namespace Quavorio.Resume
             RunStatus.OperatorLock = MutexOperator.MailSend;
             progressbar.Maximum = rows.Count;
             int i = 0;
+            int failed = 0;
+            string lastError = "";
             foreach (DataGridViewRow row in rows)
             {
                 i++;
@@ -114,9 +116,15 @@ namespace Quavorio.Resume
                     new MailUtil(msg, account.Smtp, 25, false, account.IsAuth, account.Username, account.Pwd).Send();
                     SetNotice(Convert.ToInt32(row.Cells["id"].Value));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    failed++;
+                    lastError = ex.Message;
                 }
+            }
+            if (failed > 0)
+            {
+                MessageBox.Show("有" + failed + "封通知邮件发送失败：" + lastError);
             }
             this.DialogResult = DialogResult.OK;
         }
