@@ -276,6 +276,8 @@ namespace Tests
             Assert.Equal("1/2 False 王五", Texts("lIndex", "btnFirst") + " " + Names()[0]);
             Click("btnLast");
             Assert.Equal("2/2 张三", Texts("lIndex") + " " + Names()[0]);
+            // Stepping down from the page's last resume onto its padding row.
+            Assert.Equal(new[] { "已转到最后一条数据" }, Run(() => Ui.ClickItem(F<Control>("ucResumeInfo1"), "btndown")));
             // The main window's page-size slider.
             RunStatus.ResumeCount = 3;
             resume.ReSetDataCount();
@@ -292,22 +294,28 @@ namespace Tests
         [Fact]
         public void Search_ByKeywordPositionAndEvaluation()
         {
-            AddResume("张三", java);
+            BasicInfo b = Find(AddResume("张三", java));
+            b.EduLevel = 6;
+            Assert.True(b.Save());
             AddResume("张五", web);
             Valuation v = new Valuation();
             v.Resumeid = AddResume("李四", java);
             v.Content = "沟通能力好";
             Assert.True(v.Save());
             Open();
-            foreach (string[] search in new[] { new[] { "张", "" }, new[] { "", "沟通" } })
+            // Keyword, evaluation text, or only the lower bounds of age and education (本科).
+            foreach (string[] search in new[] { new[] { "张", "", "", "学历", "张三" }, new[] { "", "沟通", "", "学历", "李四" },
+                new[] { "", "", "30", "本科", "张三" } })
             {
                 Click("btnSearchr");
                 Form f = F<frmSearch>("search");
                 C<TextBox>(f, "tbKeys").Text = search[0];
                 C<TextBox>(f, "tbValue").Text = search[1];
+                C<TextBox>(f, "tbAgeMin").Text = search[2];
+                Pick(C<ComboBox>(f, "cbEdulevel"), search[3]);
                 Pick(C<ComboBox>(f, "cbPosition"), "Java工程师");
                 Ui.Click(f, "查询");
-                Assert.Equal(new[] { search[0] == "" ? "李四" : "张三" }, Names());
+                Assert.Equal(new[] { search[4] }, Names());
             }
             Assert.Equal("共1份简历", Texts("lResult"));
         }
@@ -576,9 +584,13 @@ namespace Tests
         [Fact]
         public void Evaluation_AddedToTheSelectedResume()
         {
+            AddResume("李四", java);
             int id = AddResume("张三", java);
             Open();
-            Select("张三");
+            // A ctrl-click leaves 李四 the current row and 张三 the one selected.
+            Select("李四");
+            Grid.ClearSelection();
+            Grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["id"].Value) == id).Selected = true;
             Run(() => Click("btnNewvalue"), Fill<frmValue>(f =>
             {
                 C<TextBox>(f, "tbMark").Text = "85";
