@@ -9,5 +9,5 @@ bash tests/mailservers.sh
 eval "$(bash stubs/WebServices/start.sh)"
 trap 'kill $WEBSERVICES_PID' EXIT
 export MONO_IOMAP=all
-cd 003_ElsaVia/bin/Debug/net48
+cd ElsaVia/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then mono ElsaVia.exe; else xvfb-run -a mono ElsaVia.exe; fi

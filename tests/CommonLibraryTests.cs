@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// CommonLibrary (001): resume import from documents and HTML (no templates are shipped, so the
+    /// CommonLibrary: resume import from documents and HTML (no templates are shipped, so the
     /// text extractors decide), the conversions the forms use, and the common forms.
     /// </summary>
     [Collection("Database")]

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Makes a fresh database from 003_ElsaVia/Database.sql (copied beside the tests) the way the
+    /// Makes a fresh database from ElsaVia/Database.sql (copied beside the tests) the way the
     /// program's build does: sqlite3 reading the SQL. DBEnvironment.ConnectionString is process-wide,
     /// so test classes that use it share the "Database" collection and never run in parallel.
     /// </summary>

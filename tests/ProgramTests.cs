@@ -77,7 +77,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// The program (003): its start as Program.Main makes it (login, splash checks, main window and
+    /// The program (ElsaVia): its start as Program.Main makes it (login, splash checks, main window and
     /// its modules), and the jobs of the main window and its dialogs, on a fresh Database.db.
     /// </summary>
     [Collection("Database")]

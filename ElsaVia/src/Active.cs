@@ -13,7 +13,7 @@ namespace ElsaVia
     public class Active
     {
         /// <summary>
-        /// Reads the activation file sa.ecp ("activeCode[##]cpuId[##]mac", as the 005 readers
+        /// Reads the activation file sa.ecp ("activeCode[##]cpuId[##]mac", as the Quavorio readers
         /// split it), checks it against this machine and asks the activation service. Only then
         /// are ActiveCode, EndTime and Days set and true returned; any failure means not activated.
         /// </summary>
