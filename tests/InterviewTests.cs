@@ -291,18 +291,21 @@ namespace Tests
         {
             string files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "file");
             string[] before = Directory.Exists(files) ? Directory.GetDirectories(files) : new string[0];
+            bool onWorker = false;
             shown.AddRange(Answer(() =>
             {
                 Click(f, item);
-                if (item == "btnExporti2") shown.Add(OnItsThread("导出完毕", d => Ui.Click(d, "否", "No")));
                 DateTime end = DateTime.Now.AddSeconds(20);
                 while (!shown.Any(t => t.Contains(lastMessage)) && DateTime.Now < end) Application.DoEvents();
             }, d =>
             {
+                onWorker |= d.InvokeRequired;
                 shown.Add(Ui.TextOf(d));
                 Later(d, delegate { Ui.Click(d, "否", "No"); });
                 return true;
             }));
+            // The export's messages are asked on the tab's own thread, not on the export worker.
+            Assert.False(onWorker);
             return Directory.GetDirectories(files).Except(before).Single();
         }
 
@@ -389,10 +392,17 @@ namespace Tests
         {
             HashSet<string> before = new HashSet<string>(Directory.GetFiles(SmtpBox));
             frmInterview f = Open();
+            bool reboundOnNoticeThread = false;
+            Grid(f).RowsAdded += delegate { reboundOnNoticeThread |= Grid(f).InvokeRequired; };
             Click(f, "btnMaili");
             OnItsThread("通知", d => { Click(d, "buttonItem1"); Click(d, "btnSend"); });   // 全选, 确定发送
             OnItsThread("通知发送完毕", d => Ui.Click(d, "确定", "OK"));
             Assert.True(Field<System.Threading.Thread>(f, "backThread").Join(20000));
+            // The list is rebound on the tab's own thread and shows the new status.
+            Application.DoEvents();
+            Assert.False(reboundOnNoticeThread);
+            Assert.Equal(new object[] { "已通知", "已通知" }, Grid(f).Rows.Cast<DataGridViewRow>()
+                .Where(r => r.Cells["id"].Value != null && new[] { i1, i3 }.Contains(Convert.ToInt32(r.Cells["id"].Value))).Select(r => r.Cells["status"].Value));
             List<MimeMessage> mails = Received(before);
             Assert.Equal(new[] { "wangwu@example.com", "zhangsan@example.com" }, mails.Select(m => m.To.Mailboxes.Single().Address).OrderBy(a => a));
             MimeMessage zs = mails.Single(m => m.To.ToString().Contains("zhangsan"));

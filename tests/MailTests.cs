@@ -69,16 +69,17 @@ namespace Tests
             return Convert.ToBase64String(data, Base64FormattingOptions.InsertLineBreaks);
         }
 
-        /// <summary>A raw mail with an HTML body, and tests/data/doc attached when given.</summary>
-        private static string Raw(string from, string subject, string html, string doc = null)
+        /// <summary>A raw mail with an HTML body, and the tests/data files docs attached in that order.</summary>
+        private static string Raw(string from, string subject, string html, params string[] docs)
         {
             string body = "Content-Type: text/html; charset=utf-8\r\nContent-Transfer-Encoding: base64\r\n\r\n"
                 + B64(Encoding.UTF8.GetBytes(html)) + "\r\n";
-            if (doc != null)
+            docs = docs.Where(doc => doc != null).ToArray();
+            if (docs.Length > 0)
                 body = "Content-Type: multipart/mixed; boundary=\"b\"\r\n\r\n--b\r\n" + body
-                    + "--b\r\nContent-Type: application/msword\r\nContent-Disposition: attachment; filename=\"" + doc
-                    + "\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" + B64(File.ReadAllBytes(Path.Combine(Dir, "data", doc)))
-                    + "\r\n--b--\r\n";
+                    + string.Concat(docs.Select(doc => "--b\r\nContent-Type: application/msword\r\nContent-Disposition: attachment; filename=\"" + doc
+                    + "\"\r\nContent-Transfer-Encoding: base64\r\n\r\n" + B64(File.ReadAllBytes(Path.Combine(Dir, "data", doc))) + "\r\n"))
+                    + "--b--\r\n";
             return "From: candidate <" + from + ">\r\nTo: hr@example.com\r\nSubject: =?utf-8?B?" + B64(Encoding.UTF8.GetBytes(subject))
                 + "?=\r\nDate: " + DateTime.Now.AddMinutes(-1).ToString("r") + "\r\nMIME-Version: 1.0\r\n" + body;
         }
@@ -241,13 +242,23 @@ namespace Tests
             Assert.Equal(new[] { "王五", "赵六" }, ResumeNames(positionId));
             Assert.Equal(2, new BasicInfo().GetRowCount(sql));
 
-            // Kept on the server, the two are known by their UID next time; a new mail naming no
-            // position goes to 其它邮件, and with "keep mail" off it leaves the server.
+            // Kept on the server, the two are known by their UID next time; new mails naming no
+            // position, or naming one but holding no resume, go to 其它邮件 (the position stays),
+            // and with "keep mail" off they leave the server.
             ToPop3(Raw("someone@example.com", "你好", "<html><body>hello</body></html>"));
+            ToPop3(Raw("someone@example.com", "Java工程师 咨询", "<html><body>hello</body></html>"));
             Assert.Equal("", Receive(false));
-            Assert.Equal("你好", Mails("exporttype=0").Single().Subject);
-            Assert.Equal(3, Mails("1=1").Count);
+            Assert.Equal(new[] { "Java工程师 咨询", "你好" }, Mails("exporttype=0").Select(m => m.Subject).OrderBy(t => t));
+            Assert.Equal(4, Mails("1=1").Count);
             Assert.Equal(2, Directory.GetFiles(Pop3Box + "/cur").Length + Directory.GetFiles(Pop3Box + "/new").Length);
+            Assert.True(new Position().Exist("id=" + positionId));
+        }
+
+        [Fact]
+        public void Receive_AResumeAttachmentFollowedByANonResumeOne_IsInTheRunsSelection()
+        {
+            ToPop3(Raw("wangwu@example.com", "Java工程师 求职", "<html><body>您好，简历见附件。</body></html>", "mailresume.doc", "note.htm"));
+            Assert.Equal(1, new BasicInfo().GetRowCount(Receive(true)));
         }
 
         [Fact]
@@ -301,6 +312,23 @@ namespace Tests
             {
                 Click(tab, "btnReAndImportm");
                 Wait(() => Seen("没有新邮件"));
+            });
+            Assert.Equal(MutexOperator.None, RunStatus.OperatorLock);
+        }
+
+        [Fact]
+        public void Receive_FromAServerThatRefusesTheConnection_IsReported()
+        {
+            // No POP3 server listens there (a refused login is reported the same way, but the
+            // server delays its answer more with each one).
+            MailAccount account = Account.GetAccount();
+            account.Pop3 = "127.0.0.2";
+            Account.Save(account);
+            frmMail tab = Tab();
+            Answering(() =>
+            {
+                Click(tab, "btnReAndImportm");
+                Wait(() => Seen("收取邮件失败"));
             });
             Assert.Equal(MutexOperator.None, RunStatus.OperatorLock);
         }
@@ -460,11 +488,14 @@ namespace Tests
             AddMail("乙", 1, 0, "<p>b</p>");
             frmMail tab = Tab();
             Select(tab, "甲");
+            Thread tabThread = Thread.CurrentThread;
+            bool onWorker = false;
             Answering(() =>
             {
                 Click(tab, "btnSourceMailm");
                 Wait(() => Seen("导出完毕"));
-            }, answer: f => { Ui.Click(f, "否", "No"); return true; });
+            }, answer: f => { onWorker |= Thread.CurrentThread != tabThread; Ui.Click(f, "否", "No"); return true; });
+            Assert.False(onWorker);
             string copy = Directory.GetFiles(Path.Combine(Dir, "file"), "*.eml", SearchOption.AllDirectories).Single();
             Assert.Equal(a.Mailguid + ".eml", Path.GetFileName(copy));
             Assert.Equal(File.ReadAllText(Path.Combine(Store, a.Mailguid + ".eml")), File.ReadAllText(copy));

@@ -114,6 +114,7 @@ namespace Tests
         public void Dispose()
         {
             if (main != null) main.Dispose();
+            Environment.CurrentDirectory = Dir;
             foreach (KeyValuePair<string, string> f in saved)
                 if (f.Value == null) File.Delete(P(f.Key)); else File.WriteAllText(P(f.Key), f.Value);
             if (Directory.Exists(P("backup"))) Directory.Delete(P("backup"), true);
@@ -254,6 +255,8 @@ namespace Tests
         public void BackupMakesTheDatedCopy_RestorePutsItBack()
         {
             Start();
+            // A file dialog may leave another folder current: the data stays the program folder's.
+            Environment.CurrentDirectory = Path.GetTempPath();
             Assert.Contains("您没有备份过数据", Ui.Answering(() => Click("btnRestore")).Single());
             Assert.Contains("备份完成", Ui.Answering(() => Click("btnBack")).Single());
             string bak = Directory.GetFiles(P(@"backup\" + DateTime.Now.ToString("yyyyMMdd"))).Single();

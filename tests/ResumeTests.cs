@@ -545,14 +545,17 @@ namespace Tests
             File.WriteAllText(Path.Combine(dir, "file", "resume", "000002.htm"), "<html>李四</html>");
             Open();
             Select("张三", "李四");
-            bool done = false;
+            bool done = false, onWorker = false;
+            Thread tabThread = Thread.CurrentThread;
             List<string> shown = Run(delegate { Click("btnExportHtmlr"); Until(() => done); }, f =>
             {
                 done = Ui.TextOf(f).Contains("无法导出");
+                onWorker |= Thread.CurrentThread != tabThread;
                 Ui.Click(f, "否", "No");
                 return true;
             });
             Assert.Equal("有几个简历没有原始简历，无法导出", shown.Last());
+            Assert.False(onWorker);
             string copy = Directory.GetFiles(Path.Combine(dir, "file"), "*", SearchOption.AllDirectories).Single(x => !x.Contains("resume"));
             Assert.Equal("000002李四.htm<html>李四</html>", Path.GetFileName(copy) + File.ReadAllText(copy));
         }

@@ -753,9 +753,9 @@ namespace ElsaVia
             //解决开始和调整窗体大小过程中线程间访问的问题
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
-            // The relative path is resolved against the process's current directory, not against
-            // Application.StartupPath.
-            Quavorio.Framework.Database.DBEnvironment.ConnectionString = @"Data Source=Database.db";
+            // The database file is the one in the program's folder, wherever the program was
+            // started from and whatever folder a file dialog leaves current.
+            Quavorio.Framework.Database.DBEnvironment.ConnectionString = @"Data Source=" + Path.Combine(Application.StartupPath, "Database.db");
 
             //主窗口初始化
             SetStyle();

@@ -80,9 +80,8 @@ namespace Quavorio.Interview
             
             LimitFun();
 
-            // This is a relative path, so the database file is resolved against the process
-            // working directory.
-            DBEnvironment.ConnectionString = "Data Source=Database.db";
+            // The database file is the one in the program's folder, as in the main window.
+            DBEnvironment.ConnectionString = "Data Source=" + Path.Combine(Application.StartupPath, "Database.db");
 
             ucResumeInfo1.OnIndexChanged+=new UCResumeInfo.IndexChangedHandler(ucResumeInfo1_OnIndexChanged);
             ucResumeInfo1.OnAfterOperate += new UCResumeInfo.AfterOperateHandler(ucResumeInfo1_OnAfterOperate);
@@ -1019,15 +1018,19 @@ namespace Quavorio.Interview
             ExcelCreator.ListId = rid;
             ExcelCreator.ExportInterview(path);
 
-            progress.Hide();
-            progress = null;
-            if (dataGridViewX1.SelectedRows.Count > 0)
+            // The progress window and the question belong to the UI thread, so they are handled there.
+            this.Invoke(new MethodInvoker(delegate
             {
-                if (MessageBoxEx.Show(Control.FromHandle(this.Handle), "导出完毕，是否打开所在文件夹?", "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                progress.Hide();
+                progress = null;
+                if (dataGridViewX1.SelectedRows.Count > 0)
                 {
-                    System.Diagnostics.Process proc = System.Diagnostics.Process.Start("explorer.exe", path);
+                    if (MessageBoxEx.Show(Control.FromHandle(this.Handle), "导出完毕，是否打开所在文件夹?", "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        System.Diagnostics.Process proc = System.Diagnostics.Process.Start("explorer.exe", path);
+                    }
                 }
-            }
+            }));
         }
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1122,7 +1125,15 @@ namespace Quavorio.Interview
 
         void frm_OnAfterNotice()
         {
-            ReBindCurrentPageData();
+            // The notice dialog raises this on its own thread; the list is rebound on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new frmNotice.AfterNoticeHandler(frm_OnAfterNotice));
+            }
+            else
+            {
+                ReBindCurrentPageData();
+            }
         }
 
         /// <summary>

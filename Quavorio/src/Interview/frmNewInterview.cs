@@ -642,6 +642,12 @@ namespace Quavorio.Interview
                     service.Timeout = 10000;
                     string message = GetMsg(m.Id, m.Name, m.Interviewstartdt);
                     string result = service.Send(this.guid, this.cpuId, this.macAddress, m.Mobile, message).ToLower();
+                    // Any reply but "success" is a failed SMS: the status change is skipped.
+                    if (result != "success")
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                 }
                 // This runs only after the chosen notifications have all been sent. If the mail
                 // send throws, the SMS and the status change are both skipped.

@@ -369,15 +369,19 @@ namespace Quavorio.Resume
                 {
                 }
             }
-            progress.Hide();
-            progress = null;
-            if (dataGridViewX1.SelectedRows.Count > 0)
+            // The progress window and the question belong to the UI thread, so they are handled there.
+            this.Invoke(new MethodInvoker(delegate
             {
-                if (MessageBoxEx.Show(Control.FromHandle(this.Handle), "导出完毕，是否打开简历所在文件夹?", "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                progress.Hide();
+                progress = null;
+                if (dataGridViewX1.SelectedRows.Count > 0)
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", tmpPath);
+                    if (MessageBoxEx.Show(Control.FromHandle(this.Handle), "导出完毕，是否打开简历所在文件夹?", "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        System.Diagnostics.Process.Start("explorer.exe", tmpPath);
+                    }
                 }
-            }
+            }));
         }
 
         private void workerhtml_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -59,7 +59,7 @@ namespace Quavorio.Resume
 
             // The tree, counts and grid below all query the database, so the connection string
             // must be set before any of them run.
-            DBEnvironment.ConnectionString = "Data Source=Database.db";
+            DBEnvironment.ConnectionString = "Data Source=" + System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Database.db");
             InitTreeAndContextMenuAndCombobox();
             cbStatusr.SelectedIndex = 0;
             this.treePosition.NodeClick += new TreeNodeMouseEventHandler(treePosition_NodeClick);

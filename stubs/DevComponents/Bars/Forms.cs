@@ -9,8 +9,8 @@ using DevComponents.DotNetBar.Rendering;
 
 namespace DevComponents.DotNetBar
 {
-    // A form shown or hidden from another thread (the program hides its progress window from a
-    // worker) changes on its own thread, as a window does on Windows; Mono would wait for ever.
+    // A form shown or hidden from another thread changes on its own thread, as a window does on
+    // Windows; Mono would wait for ever.
     // Hiding a modal form ends its ShowDialog; Windows then enables again the forms the dialog
     // disabled, Mono only when the dialog closes (the progress window refuses to): here it is done
     // on hiding, from Mono's own list of those forms.

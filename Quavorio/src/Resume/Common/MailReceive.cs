@@ -26,6 +26,10 @@ namespace Quavorio.Resume.Common
         int minResumeId = 0;
         int maxResumeId = 0;
         /// <summary>
+        /// 上一次匹配的职位是否由邮件主题新建
+        /// </summary>
+        bool newPosition = false;
+        /// <summary>
         /// 是否有新邮件
         /// </summary>
         public bool HaveNewMail = false;
@@ -41,13 +45,13 @@ namespace Quavorio.Resume.Common
         }
         public void Receive()
         {
+            POPClient conn = new POPClient();
             try
             {
                 RunStatus.OperatorLock = MutexOperator.MailGet;
                 MailAccount account = Quavorio.Mail.Common.Account.GetAccount();
                 LogUtility.Log = true;
                 account = Quavorio.Mail.Common.Account.GetAccount();
-                POPClient conn = new POPClient();
                 conn.Disconnect();
                 conn.Connect(account.Pop3, 110);
                 conn.Authenticate(account.Username, account.Pwd);
@@ -145,19 +149,24 @@ namespace Quavorio.Resume.Common
                                         {
                                             minResumeId = ResumeId;
                                         }
+                                        maxResumeId = ResumeId;
                                         success = true;
                                     }
                                 }
                             }
-                            // Without a resume the mail record is reverted to unmatched, and the
-                            // matched position id is deleted.
+                            // Without a resume the mail record is reverted to unmatched, and a
+                            // position that MatchPosition created for this mail is deleted again.
                             if (!success)//没有解析到简历
                             {
                                 m.IsExport = false;
                                 m.Exporttype = 0;
                                 m.Update();
-                                //没有解析到简历的话删除正文匹配的职位
-                                p.Delete(PostionId);
+                                //没有解析到简历的话删除由主题新建的职位
+                                if (newPosition)
+                                {
+                                    p.Delete(PostionId);
+                                    PositionList.RemoveAll(item => item.ID == PostionId);
+                                }
                             }
                             if (ResumeId != 0) maxResumeId = ResumeId;
                         }
@@ -185,7 +194,13 @@ namespace Quavorio.Resume.Common
                 // SQL selects the resumes imported in this run, or is empty when none were.
                 if (OnMailReceiveComplete != null) OnMailReceiveComplete(SQL, HaveNewMail);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // A failed connection or login ends the run: the session is closed and the user
+                // is told; the caller frees the operator lock when Receive returns.
+                conn.Disconnect();
+                MessageBoxEx.Show("收取邮件失败：" + ex.Message);
+            }
         }
         /// <summary>
         /// 根据发件人地址及邮件主题匹配职位Id
@@ -196,6 +211,7 @@ namespace Quavorio.Resume.Common
         int MatchPosition(string from, string subject)
         {
             int PostionId = 0;
+            newPosition = false;
             //带域名的格式
             bool formatOne = false;
             //邮件主题转为半角
@@ -229,6 +245,7 @@ namespace Quavorio.Resume.Common
                             p.PositionName = str;
                             p.Save();
                             PostionId = p.ID;
+                            newPosition = true;
                             int index = 0;
                             foreach (var item in PositionList)
                             {
