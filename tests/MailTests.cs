@@ -386,15 +386,22 @@ namespace Tests
                 Click(tab, "btnAnswerm");
                 Wait(() => Received().Count == 2);
             });
+            Form info = null;
             Answering(() =>
             {
                 Select(tab, "简历", 2);
                 Wait(() => Received().Count == 3);
             }, "boss@mailtests.example", answer: f =>
             {
-                if (f is frmMailInfo) Click(f, "btnTransmit");
+                if (f is frmMailInfo) Click(info = f, "btnTransmit");
                 return f is frmMailInfo;
             });
+            // The forward ends on its own thread. Mono's MailMessage.Dispose, unlike .NET's, leaves
+            // the attached file open until the collector finalizes it, which a later save of an
+            // attachment of that name in the temp folder would meet.
+            Assert.True(Field<Thread>(info, "backThread").Join(20000));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
 
             List<MimeMessage> sent = Received().OrderBy(m => m.Subject.Length).ToList();
             Assert.Equal(new[] { "面试安排", "转发：简历", "回复：应聘Java工程师 赵六" }, sent.Select(m => m.Subject));
